@@ -8,7 +8,7 @@ namespace Sistema
     /// Each instance doubles as a result row; consulta builds new instances and fills their private
     /// setters, so the returned list holds CtrlAltaBajaRe objects typed as Object.
     /// </summary>
-    class CtrlAltaBajaRe : Conexion16
+    class CtrlAltaBajaRe : Conexion1
     {
         public int Id { get; private set; }
         public string Clave { get; private set; }

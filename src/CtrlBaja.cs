@@ -7,7 +7,7 @@ namespace Sistema
     /// <summary>
     /// Result rows are new CtrlBaja instances from dteconbaja, ordered by Nombre rather than Id.
     /// </summary>
-    class CtrlBaja : Conexion4
+    class CtrlBaja : Conexion1
     {
         public int Id { get; private set; }
         public int Codigo { get; private set; }

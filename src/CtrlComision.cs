@@ -8,7 +8,7 @@ namespace Sistema
     /// Result rows are new CtrlComision instances returned as Object, one per comisionados row,
     /// ordered by Id.
     /// </summary>
-    class CtrlComision : Conexion9
+    class CtrlComision : Conexion1
     {
         public int Id { get; private set; }
         public string Codigo { get; private set; }

@@ -1,10 +1,11 @@
 using MySql.Data.MySqlClient;
+using System.Configuration;
 
 namespace Sistema
 {
     /// <summary>
-    /// Builds the connection used by CtrlSociales. Conexion1 and Conexion2 below are identical and
-    /// serve solicitudes and CtrlVisitas.
+    /// Builds a connection from fixed values; nothing uses it now. Conexion1 below, which every
+    /// query class takes, reads its server from App.config; Conexion2 is like this one.
     /// </summary>
     class Conexion3
     {
@@ -20,8 +21,7 @@ namespace Sistema
                 string bd = "sistema_usuarios";
                 string usuario = "usuario";
                 string password = "YOUR_PASSWORD";
-                // The connection string is assembled from the four values above. Changing the
-                // server, database or account means editing all three classes alike.
+                // The connection string is assembled from the four values above.
                 string cadena_conexion = "Database=" + bd + "; " +
                     "Data Source=" + servidor + "; " +
                     "User Id= " + usuario + "; " +
@@ -47,7 +47,8 @@ namespace Sistema
         public MySqlConnection conexion()
         {
             {
-                string servidor = "192.168.1.201";
+                // The server comes from the appSettings key servidor in App.config.
+                string servidor = ConfigurationManager.AppSettings["servidor"];
                 string bd = "sistema_usuarios";
                 string usuario = "usuario";
                 string password = "YOUR_PASSWORD";

@@ -8,7 +8,7 @@ namespace Sistema
     /// Result rows are new CtrlCredito instances, one per creditos row, returned as Object in Id
     /// order.
     /// </summary>
-    class CtrlCredito : Conexion8
+    class CtrlCredito : Conexion1
     {
         public int Id { get; private set; }
         public string Codigo { get; private set; }

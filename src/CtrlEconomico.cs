@@ -9,7 +9,7 @@ namespace Sistema
     /// Each row of the economicos table becomes one instance of this class, filled by consulta. The
     /// setters are private, so values come only from that object initializer.
     /// </summary>
-    class CtrlEconomico : Conexion6
+    class CtrlEconomico : Conexion1
     {
         //Atributos
         public int Id

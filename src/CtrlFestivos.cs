@@ -8,7 +8,7 @@ namespace Sistema
     /// Result rows are new CtrlFestivos instances, one per festivos row, returned as Object in Id
     /// order.
     /// </summary>
-    class CtrlFestivos : Conexion5
+    class CtrlFestivos : Conexion1
     {
         public int Id { get; private set; }
         public string Fecha { get; private set; }

@@ -8,7 +8,7 @@ namespace Sistema
     /// Result rows are new CtrlLicencia instances, one per licencias row, returned as Object in Id
     /// order.
     /// </summary>
-    class CtrlLicencia : Conexion7
+    class CtrlLicencia : Conexion1
     {
         public int Id { get; private set; }
         public string Codigo { get; private set; }

@@ -8,7 +8,7 @@ namespace Sistema
     /// <summary>
     /// One instance per row of puntual. Status holds the column named Tipo.
     /// </summary>
-    class CtrlPuntual : Conexion18
+    class CtrlPuntual : Conexion1
     {
         //Atributos
         public int Id

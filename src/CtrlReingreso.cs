@@ -9,7 +9,7 @@ namespace Sistema
     /// One instance per row of reingreso. Posicion is text here, unlike the int in CtrlEconomico,
     /// so a non-numeric value does not throw.
     /// </summary>
-    class CtrlReingreso : Conexion15
+    class CtrlReingreso : Conexion1
     {
         //Atributos
         public int Id

@@ -8,7 +8,7 @@ namespace Sistema
     /// Each instance serves both as the query object and as one row of the sociales table. The
     /// setters are private, so only consulta fills the properties.
     /// </summary>
-    class CtrlSociales : Conexion3
+    class CtrlSociales : Conexion1
     {
         public int Id { get; private set; }
         public string Codigo { get; private set; }

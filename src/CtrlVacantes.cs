@@ -7,7 +7,7 @@ namespace Sistema
     /// One instance per row of the vacantes table, and also the object that runs the query. Only
     /// consulta sets the properties.
     /// </summary>
-    class CtrlVacantes : Conexion17
+    class CtrlVacantes : Conexion1
     {
         public int Id { get; private set; }
         public int Posicion { get; private set; }

@@ -7,7 +7,7 @@ namespace Sistema
     /// One instance per row of the visitas table, and also the object that runs the query. Only
     /// consulta sets the properties.
     /// </summary>
-    class CtrlVisitas : Conexion2
+    class CtrlVisitas : Conexion1
     {
         public int Id { get; private set; }
         public string Codigo { get; private set; }

@@ -100,7 +100,7 @@ namespace Sistema
             sl.SetCellStyle("A" + iRow, "T" + iRow, estiloColNum);
 
             String consulta = "SELECT Id, Codigo, Nombre, Categoria, Cargo, Departamento, Adscripcion, SalarioD, SalarioM, Edad,  Edo_Civil, Originario, No_Casa, Calle, Colonia, CURP, RFC, FechaN, FechaA, DepartamentoCo FROM nombramientos";
-            var con = Conexion.getConexion();
+            var con = new Conexion1().conexion();
             con.Open();
             MySqlDataReader dr = new MySqlCommand(consulta, con).ExecuteReader();
 
