@@ -46,6 +46,7 @@ namespace Sistema
                     x.Fecha = data[2].ToString();
                     list.Add(x);
                 }
+                con.Close();
             }
             catch (MySqlException e)
             {

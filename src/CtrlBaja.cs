@@ -75,6 +75,7 @@ namespace Sistema
 
                     list.Add(x);
                 }
+                con.Close();
             }
             catch (MySqlException e)
             {

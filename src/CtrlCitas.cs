@@ -57,6 +57,7 @@ namespace Sistema
                     x.Tel = data[6].ToString();
                     list.Add(x);
                 }
+                con.Close();
             }
             catch (MySqlException e)
             {

@@ -78,6 +78,7 @@ namespace Sistema
 
                     list.Add(x);
                 }
+                con.Close();
             }
             catch (MySqlException e)
             {

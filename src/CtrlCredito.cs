@@ -74,6 +74,7 @@ namespace Sistema
                     x.DescuentoSEDE = data[12].ToString();
                     list.Add(x);
                 }
+                con.Close();
             }
             catch (MySqlException e)
             {

@@ -271,6 +271,7 @@ namespace Sistema
                     };
                     datos.Add(ob);
                 }
+                con.Close();
 
             }
             catch (MySqlException e)

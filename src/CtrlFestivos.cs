@@ -45,6 +45,7 @@ namespace Sistema
                     x.Descripcion = data[2].ToString();
                     list.Add(x);
                 }
+                con.Close();
             }
             catch (MySqlException e)
             {

@@ -60,6 +60,7 @@ namespace Sistema
                     x.M2024 = double.Parse(data[8].ToString());
                     list.Add(x);
                 }
+                con.Close();
             }
             catch (MySqlException e)
             {

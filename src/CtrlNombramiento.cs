@@ -172,6 +172,7 @@ namespace Sistema
                     };
                     datos.Add(ob);
                 }
+                con.Close();
 
             }
             catch (MySqlException e)

@@ -88,6 +88,7 @@ namespace Sistema
                     };
                     datos.Add(ob);
                 }
+                con.Close();
 
             }
             catch (MySqlException e)

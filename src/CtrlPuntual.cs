@@ -178,6 +178,7 @@ namespace Sistema
                     };
                     datos.Add(ob);
                 }
+                con.Close();
 
             }
             catch (MySqlException e)

@@ -104,6 +104,7 @@ namespace Sistema
                     };
                     datos.Add(ob);
                 }
+                con.Close();
 
             }
             catch (MySqlException e)

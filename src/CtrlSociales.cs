@@ -155,6 +155,7 @@ namespace Sistema
                     ConsultaEmpleados.TipoBase = leer[30].ToString();
                     Lista.Add(ConsultaEmpleados);
                 }
+                conn.Close();
             }
             catch (MySqlException e)
             {

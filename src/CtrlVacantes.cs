@@ -139,6 +139,7 @@ namespace Sistema
                     ConsultaVacantes.TipoPago = leer[25].ToString();
                     Lista.Add(ConsultaVacantes);
                 }
+                conn.Close();
             }
             catch (MySqlException e)
             {

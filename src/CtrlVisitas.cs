@@ -85,6 +85,7 @@ namespace Sistema
                     ConsultaEmpleados.Fecha = leer[13].ToString();
                     Lista.Add(ConsultaEmpleados);
                 }
+                conn.Close();
             }
             catch (MySqlException e)
             {

@@ -57,6 +57,7 @@ namespace Sistema
                     isr.Tasa = reader[4].ToString();
                     categorias.Add(isr);
                 }
+                conexionBD.Close();
             }
             catch (MySqlException ex)
             {

@@ -132,6 +132,7 @@ namespace Sistema
                 sl.SetCellValue("S" + iRow, dr["FechaA"].ToString());
                 sl.SetCellValue("T" + iRow, dr["DepartamentoCo"].ToString());
             }
+            con.Close();
 
 
             #endregion

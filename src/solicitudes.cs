@@ -90,6 +90,7 @@ namespace Sistema
                     ConsultaEmpleados.Mes = leer[17].ToString();
                     Lista.Add(ConsultaEmpleados);
                 }
+                conn.Close();
             }
             catch (MySqlException e)
             {
