@@ -61,8 +61,7 @@ namespace SpreadsheetLight
 
         public void InsertPicture(SLPicture imagen)
         {
-            var formato = (XLPictureFormat)Enum.Parse(typeof(XLPictureFormat), imagen.Tipo.ToString());
-            var dibujo = hoja.AddPicture(new MemoryStream(imagen.Datos), formato)
+            var dibujo = hoja.AddPicture(new MemoryStream(imagen.Datos), SLStyle.Convertir<XLPictureFormat>(imagen.Tipo))
                 .MoveTo(hoja.Cell((int)imagen.Fila + 1, (int)imagen.Columna + 1));
             if (imagen.Ancho > 0)
             {
@@ -116,7 +115,7 @@ namespace SpreadsheetLight
         }
 
         // The Open XML and ClosedXML enumerations name their values alike.
-        private static T Convertir<T>(Enum valor)
+        internal static T Convertir<T>(Enum valor)
         {
             return (T)Enum.Parse(typeof(T), valor.ToString());
         }

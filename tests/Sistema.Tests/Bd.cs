@@ -14,10 +14,9 @@ namespace Sistema.Tests
     {
         public static void Ejecutar(string sql, params object[] valores)
         {
-            MySqlConnection con = new Conexion1().conexion();
-            con.Open();
-            try
+            using (MySqlConnection con = new Conexion1().conexion())
             {
+                con.Open();
                 var cmd = new MySqlCommand(sql, con);
                 for (int i = 0; i < valores.Length; i++)
                 {
@@ -25,23 +24,14 @@ namespace Sistema.Tests
                 }
                 cmd.ExecuteNonQuery();
             }
-            finally
-            {
-                con.Close();
-            }
         }
 
         public static int Contar(string tabla)
         {
-            MySqlConnection con = new Conexion1().conexion();
-            con.Open();
-            try
+            using (MySqlConnection con = new Conexion1().conexion())
             {
+                con.Open();
                 return Convert.ToInt32(new MySqlCommand("SELECT COUNT(*) FROM " + tabla, con).ExecuteScalar());
-            }
-            finally
-            {
-                con.Close();
             }
         }
     }
