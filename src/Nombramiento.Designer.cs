@@ -102,7 +102,7 @@ namespace Sistema
             this.txtCampo.Name = "txtCampo";
             this.txtCampo.Size = new System.Drawing.Size(334, 23);
             this.txtCampo.TabIndex = 42;
-            this.txtCampo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtCampo_KeyPress);
+            this.txtCampo.TextChanged += new System.EventHandler(this.txtCampo_TextChanged);
             // 
             // btnExcel
             // 

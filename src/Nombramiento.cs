@@ -19,7 +19,7 @@ namespace Sistema
 
         }
 
-        private void txtCampo_KeyPress(object sender, KeyPressEventArgs e)
+        private void txtCampo_TextChanged(object sender, EventArgs e)
         {
             String dato = txtCampo.Text;
             cargarTabla(dato);

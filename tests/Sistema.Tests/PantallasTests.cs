@@ -42,16 +42,22 @@ namespace Sistema.Tests
         }
 
         [Fact]
-        public void NombramientoBuscaAlPulsarEnter()
+        public void NombramientoBuscaAlEscribirYAlPulsarEnter()
         {
             using (var pantalla = new Nombramiento())
             {
                 pantalla.Show();
                 var campo = (TextBox)pantalla.Controls["txtCampo"];
-                campo.Text = "zqBru";
-                typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(campo, new object[] { new KeyPressEventArgs('\r') });
                 var grid = (DataGridView)pantalla.Controls["dataGridView1"];
+                // A typed key reaches KeyPress first and the text afterwards: the grid follows the
+                // text with that key in it.
+                campo.Text = "zq";
+                Pulsar(campo, 'A');
+                campo.Text = "zqA";
+                Assert.Equal(new[] { "zqAna Lopez|101" }, Propias(grid, "nombreDataGridViewTextBoxColumn", "codigoDataGridViewTextBoxColumn"));
+
+                campo.Text = "zqBru";
+                Pulsar(campo, '\r');
                 Assert.Equal(new[] { "zqBruno Diaz|102" }, Propias(grid, "nombreDataGridViewTextBoxColumn", "codigoDataGridViewTextBoxColumn"));
                 Assert.Equal(1, grid.Rows.Count);
             }
@@ -127,6 +133,12 @@ namespace Sistema.Tests
                 Assert.Equal(new[] { "zqChofer|20|15" },
                     Propias(grid, "puestoDataGridViewTextBoxColumn", "posicionDataGridViewTextBoxColumn", "diaServirDataGridViewTextBoxColumn"));
             }
+        }
+
+        private static void Pulsar(Control control, char tecla)
+        {
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(control, new object[] { new KeyPressEventArgs(tecla) });
         }
 
         /// <summary>
