@@ -30,23 +30,25 @@ namespace Sistema
             }
             try
             {
-                MySqlConnection con = conexion();
-                con.Open();
-                MySqlCommand comando = new MySqlCommand(sql, con);
-                // The parameter is added even when dato is null and the query has no @dato; the
-                // LIKE pattern then wraps the term in wildcards, so "5" matches any value
-                // containing 5.
-                comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
-                data = comando.ExecuteReader();
-                while (data.Read())
+                using (MySqlConnection con = conexion())
                 {
-                    CtrlAltaBajaRe x = new CtrlAltaBajaRe();
-                    x.Id = int.Parse(data[0].ToString());
-                    x.Clave = data[1].ToString();
-                    x.Fecha = data[2].ToString();
-                    list.Add(x);
+                    con.Open();
+                    MySqlCommand comando = new MySqlCommand(sql, con);
+                    // The parameter is added even when dato is null and the query has no @dato; the
+                    // LIKE pattern then wraps the term in wildcards, so "5" matches any value
+                    // containing 5.
+                    comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
+                    data = comando.ExecuteReader();
+                    while (data.Read())
+                    {
+                        CtrlAltaBajaRe x = new CtrlAltaBajaRe();
+                        x.Id = int.Parse(data[0].ToString());
+                        x.Clave = data[1].ToString();
+                        x.Fecha = data[2].ToString();
+                        list.Add(x);
+                    }
+                    con.Close();
                 }
-                con.Close();
             }
             catch (MySqlException e)
             {

@@ -46,36 +46,38 @@ namespace Sistema
             }
             try
             {
-                MySqlConnection con = conexion();
-                con.Open();
-                MySqlCommand comando = new MySqlCommand(sql, con);
-                comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
-                data = comando.ExecuteReader();
-                while (data.Read())
+                using (MySqlConnection con = conexion())
                 {
-                    CtrlBaja x = new CtrlBaja();
-                    x.Id = int.Parse(data[0].ToString());
-                    // Codigo is parsed as an int here, so a NULL, alphanumeric or out-of-range
-                    // code throws FormatException or OverflowException, which is not caught.
-                    x.Codigo = int.Parse(data[1].ToString());
-                    x.Posicion = data[2].ToString();
-                    x.Nombre = data[3].ToString();
-                    x.Puesto = data[4].ToString();
-                    x.Departamento = data[5].ToString();
-                    x.Adscripcion = data[6].ToString();
-                    x.Area = data[7].ToString();
-                    x.Fecha_Baja = data[8].ToString();
-                    x.Antiguedad= data[9].ToString();
-                    x.Motivo_Baja = data[10].ToString();
-                    // The severance amount is kept as the returned string, so no rounding or
-                    // currency formatting is applied.
-                    x.MontoOtorgadoPorBaja = data[11].ToString();
-                    x.Reingreso = data[12].ToString();
+                    con.Open();
+                    MySqlCommand comando = new MySqlCommand(sql, con);
+                    comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
+                    data = comando.ExecuteReader();
+                    while (data.Read())
+                    {
+                        CtrlBaja x = new CtrlBaja();
+                        x.Id = int.Parse(data[0].ToString());
+                        // Codigo is parsed as an int here, so a NULL, alphanumeric or out-of-range
+                        // code throws FormatException or OverflowException, which is not caught.
+                        x.Codigo = int.Parse(data[1].ToString());
+                        x.Posicion = data[2].ToString();
+                        x.Nombre = data[3].ToString();
+                        x.Puesto = data[4].ToString();
+                        x.Departamento = data[5].ToString();
+                        x.Adscripcion = data[6].ToString();
+                        x.Area = data[7].ToString();
+                        x.Fecha_Baja = data[8].ToString();
+                        x.Antiguedad= data[9].ToString();
+                        x.Motivo_Baja = data[10].ToString();
+                        // The severance amount is kept as the returned string, so no rounding or
+                        // currency formatting is applied.
+                        x.MontoOtorgadoPorBaja = data[11].ToString();
+                        x.Reingreso = data[12].ToString();
 
 
-                    list.Add(x);
+                        list.Add(x);
+                    }
+                    con.Close();
                 }
-                con.Close();
             }
             catch (MySqlException e)
             {

@@ -36,28 +36,30 @@ namespace Sistema
             }
             try
             {
-                MySqlConnection con = conexion();
-                con.Open();
-                MySqlCommand comando = new MySqlCommand(sql, con);
-                comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
-                data = comando.ExecuteReader();
-                while (data.Read())
+                using (MySqlConnection con = conexion())
                 {
-                    CtrlCitas x = new CtrlCitas();
-                    // The Area column is stored in Se_Dirige; the reader is indexed by position,
-                    // so the SELECT column order must stay in step with these assignments.
-                    x.Se_Dirige = data[0].ToString();
-                    x.Fecha = data[1].ToString();
-                    x.Hora = data[2].ToString();
-                    x.Nombre = data[3].ToString();
-                    // int.Parse throws FormatException on a NULL or non-numeric NumPersonas, which
-                    // the MySqlException handler does not catch.
-                    x.NumPersonas = int.Parse(data[4].ToString());
-                    x.Asunto = data[5].ToString();
-                    x.Tel = data[6].ToString();
-                    list.Add(x);
+                    con.Open();
+                    MySqlCommand comando = new MySqlCommand(sql, con);
+                    comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
+                    data = comando.ExecuteReader();
+                    while (data.Read())
+                    {
+                        CtrlCitas x = new CtrlCitas();
+                        // The Area column is stored in Se_Dirige; the reader is indexed by position,
+                        // so the SELECT column order must stay in step with these assignments.
+                        x.Se_Dirige = data[0].ToString();
+                        x.Fecha = data[1].ToString();
+                        x.Hora = data[2].ToString();
+                        x.Nombre = data[3].ToString();
+                        // int.Parse throws FormatException on a NULL or non-numeric NumPersonas, which
+                        // the MySqlException handler does not catch.
+                        x.NumPersonas = int.Parse(data[4].ToString());
+                        x.Asunto = data[5].ToString();
+                        x.Tel = data[6].ToString();
+                        list.Add(x);
+                    }
+                    con.Close();
                 }
-                con.Close();
             }
             catch (MySqlException e)
             {

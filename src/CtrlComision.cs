@@ -48,37 +48,39 @@ namespace Sistema
             }
             try
             {
-                MySqlConnection con = conexion();
-                con.Open();
-                MySqlCommand comando = new MySqlCommand(sql, con);
-                // The same "%dato%" pattern is applied to every column, so dates and the Vigente
-                // flag are matched as plain text.
-                comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
-                data = comando.ExecuteReader();
-                while (data.Read())
+                using (MySqlConnection con = conexion())
                 {
-                    CtrlComision x = new CtrlComision();
-                    // Indices 0 to 14 follow the SELECT list order; inserting or reordering a
-                    // column there shifts every assignment below.
-                    x.Id = int.Parse(data[0].ToString());
-                    x.Codigo = data[1].ToString();
-                    x.Posicion = data[2].ToString();
-                    x.Puesto = data[3].ToString();
-                    x.Nombre = data[4].ToString();
-                    x.Departamento = data[5].ToString();
-                    x.Adscripcion = data[6].ToString();
-                    x.Area = data[7].ToString();
-                    x.PuestoCo = data[8].ToString();
-                    x.DeptoCo = data[9].ToString();
-                    x.AdscripCo = data[10].ToString();
-                    x.AreaCo = data[11].ToString();
-                    x.FechaIn = data[12].ToString();
-                    x.FechaFn = data[13].ToString();
-                    x.Vigente = data[14].ToString();
+                    con.Open();
+                    MySqlCommand comando = new MySqlCommand(sql, con);
+                    // The same "%dato%" pattern is applied to every column, so dates and the Vigente
+                    // flag are matched as plain text.
+                    comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
+                    data = comando.ExecuteReader();
+                    while (data.Read())
+                    {
+                        CtrlComision x = new CtrlComision();
+                        // Indices 0 to 14 follow the SELECT list order; inserting or reordering a
+                        // column there shifts every assignment below.
+                        x.Id = int.Parse(data[0].ToString());
+                        x.Codigo = data[1].ToString();
+                        x.Posicion = data[2].ToString();
+                        x.Puesto = data[3].ToString();
+                        x.Nombre = data[4].ToString();
+                        x.Departamento = data[5].ToString();
+                        x.Adscripcion = data[6].ToString();
+                        x.Area = data[7].ToString();
+                        x.PuestoCo = data[8].ToString();
+                        x.DeptoCo = data[9].ToString();
+                        x.AdscripCo = data[10].ToString();
+                        x.AreaCo = data[11].ToString();
+                        x.FechaIn = data[12].ToString();
+                        x.FechaFn = data[13].ToString();
+                        x.Vigente = data[14].ToString();
 
-                    list.Add(x);
+                        list.Add(x);
+                    }
+                    con.Close();
                 }
-                con.Close();
             }
             catch (MySqlException e)
             {

@@ -45,36 +45,38 @@ namespace Sistema
             }
             try
             {
-                MySqlConnection con = conexion();
-                con.Open();
-                MySqlCommand comando = new MySqlCommand(sql, con);
-                // The wildcards are added around dato without escaping, so a % or _ typed by the
-                // user acts as a wildcard too.
-                comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
-                data = comando.ExecuteReader();
-                while (data.Read())
+                using (MySqlConnection con = conexion())
                 {
-                    CtrlCredito x = new CtrlCredito();
-                    // Only Id is parsed as a number; a NULL or non-numeric Id throws
-                    // FormatException, which is not caught here.
-                    x.Id = int.Parse(data[0].ToString());
-                    x.Codigo =data[1].ToString();
-                    x.Posicion =data[2].ToString();
-                    x.Nombre = data[3].ToString();
-                    x.Puesto = data[4].ToString();
-                    x.Departamento = data[5].ToString();
-                    x.Adscripcion = data[6].ToString();
-                    x.Area = data[7].ToString();
-                    // The amount columns are kept as the strings the reader returns, so no
-                    // rounding or number formatting is applied here.
-                    x.CreditoAyudate = data[8].ToString();
-                    x.DescuentoSSPM = data[9].ToString();
-                    x.DescuentoSITAL = data[10].ToString();
-                    x.CuotaSindicalSITAL = data[11].ToString();
-                    x.DescuentoSEDE = data[12].ToString();
-                    list.Add(x);
+                    con.Open();
+                    MySqlCommand comando = new MySqlCommand(sql, con);
+                    // The wildcards are added around dato without escaping, so a % or _ typed by the
+                    // user acts as a wildcard too.
+                    comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
+                    data = comando.ExecuteReader();
+                    while (data.Read())
+                    {
+                        CtrlCredito x = new CtrlCredito();
+                        // Only Id is parsed as a number; a NULL or non-numeric Id throws
+                        // FormatException, which is not caught here.
+                        x.Id = int.Parse(data[0].ToString());
+                        x.Codigo =data[1].ToString();
+                        x.Posicion =data[2].ToString();
+                        x.Nombre = data[3].ToString();
+                        x.Puesto = data[4].ToString();
+                        x.Departamento = data[5].ToString();
+                        x.Adscripcion = data[6].ToString();
+                        x.Area = data[7].ToString();
+                        // The amount columns are kept as the strings the reader returns, so no
+                        // rounding or number formatting is applied here.
+                        x.CreditoAyudate = data[8].ToString();
+                        x.DescuentoSSPM = data[9].ToString();
+                        x.DescuentoSITAL = data[10].ToString();
+                        x.CuotaSindicalSITAL = data[11].ToString();
+                        x.DescuentoSEDE = data[12].ToString();
+                        list.Add(x);
+                    }
+                    con.Close();
                 }
-                con.Close();
             }
             catch (MySqlException e)
             {

@@ -217,61 +217,63 @@ namespace Sistema
             }
             try
             {
-                MySqlConnection con = conexion();
-                con.Open();
-                MySqlCommand cmd = new MySqlCommand(consulta, con);
-                // This also runs when dato is null. The query then has no @dato, so the extra
-                // parameter goes unused and the full table comes back.
-                cmd.Parameters.AddWithValue("@dato", "%" + dato + "%");
-                leer = cmd.ExecuteReader();
-
-                while (leer.Read())
+                using (MySqlConnection con = conexion())
                 {
-                    // The reader indexes follow the SELECT column order, not the property order.
-                    // Posicion is read before No_Depto, and Dia_Servidor fills Dia_Servir.
-                    // Reordering the SELECT means renumbering every index here.
-                    CtrlEconomico ob = new CtrlEconomico
+                    con.Open();
+                    MySqlCommand cmd = new MySqlCommand(consulta, con);
+                    // This also runs when dato is null. The query then has no @dato, so the extra
+                    // parameter goes unused and the full table comes back.
+                    cmd.Parameters.AddWithValue("@dato", "%" + dato + "%");
+                    leer = cmd.ExecuteReader();
+
+                    while (leer.Read())
                     {
-                        Id = int.Parse(leer[0].ToString()),
-                        codigo = int.Parse(leer[1].ToString()),
-                        Posicion = int.Parse(leer[2].ToString()),
-                        No_Depto = int.Parse(leer[3].ToString()),
-                        Nombre = leer[4].ToString(),
-                        Puesto = leer[5].ToString(),
-                        Adscripcion = leer[6].ToString(),
-                        Departamento = leer[7].ToString(),
-                        Area = leer[8].ToString(),
-                        NivelPuesto = leer[9].ToString(),
-                        Fecha_Ingreso = leer[10].ToString(),
-                        Salario_Diario = leer[11].ToString(),
-                        Salario_Mensual = leer[12].ToString(),
-                        Salario_Anual = leer[13].ToString(),
-                        Aguinaldo = leer[14].ToString(),
-                        PorcDesp = leer[15].ToString(),
-                        Despensa_Anual = leer[16].ToString(),
-                        Dia_Servir = leer[17].ToString(),
-                        DiaPolicia = leer[18].ToString(),
-                        Bono_Desp_Fin = leer[19].ToString(),
-                        Comp_Serv = leer[20].ToString(),
-                        BonoPunt = leer[21].ToString(),
-                        MontoPuntualidad = leer[22].ToString(),
-                        Bono_Antig = leer[23].ToString(),
-                        SumaAnuales = leer[24].ToString(),
-                        Categoria = leer[25].ToString(),
-                        Concepto = leer[26].ToString(),
-                        Concepto_Anual = leer[27].ToString(),
-                        Jornada = leer[28].ToString(),
-                        Tipo_Puesto = leer[29].ToString(),
-                        Sindicalizado = leer[30].ToString(),
-                        Vigente = leer[31].ToString(),
-                        TipoPago = leer[32].ToString(),
-                        Antig = leer[33].ToString(),
-                        TipoEmp = leer[34].ToString(),
-                        TipoRegimen = leer[35].ToString()
-                    };
-                    datos.Add(ob);
+                        // The reader indexes follow the SELECT column order, not the property order.
+                        // Posicion is read before No_Depto, and Dia_Servidor fills Dia_Servir.
+                        // Reordering the SELECT means renumbering every index here.
+                        CtrlEconomico ob = new CtrlEconomico
+                        {
+                            Id = int.Parse(leer[0].ToString()),
+                            codigo = int.Parse(leer[1].ToString()),
+                            Posicion = int.Parse(leer[2].ToString()),
+                            No_Depto = int.Parse(leer[3].ToString()),
+                            Nombre = leer[4].ToString(),
+                            Puesto = leer[5].ToString(),
+                            Adscripcion = leer[6].ToString(),
+                            Departamento = leer[7].ToString(),
+                            Area = leer[8].ToString(),
+                            NivelPuesto = leer[9].ToString(),
+                            Fecha_Ingreso = leer[10].ToString(),
+                            Salario_Diario = leer[11].ToString(),
+                            Salario_Mensual = leer[12].ToString(),
+                            Salario_Anual = leer[13].ToString(),
+                            Aguinaldo = leer[14].ToString(),
+                            PorcDesp = leer[15].ToString(),
+                            Despensa_Anual = leer[16].ToString(),
+                            Dia_Servir = leer[17].ToString(),
+                            DiaPolicia = leer[18].ToString(),
+                            Bono_Desp_Fin = leer[19].ToString(),
+                            Comp_Serv = leer[20].ToString(),
+                            BonoPunt = leer[21].ToString(),
+                            MontoPuntualidad = leer[22].ToString(),
+                            Bono_Antig = leer[23].ToString(),
+                            SumaAnuales = leer[24].ToString(),
+                            Categoria = leer[25].ToString(),
+                            Concepto = leer[26].ToString(),
+                            Concepto_Anual = leer[27].ToString(),
+                            Jornada = leer[28].ToString(),
+                            Tipo_Puesto = leer[29].ToString(),
+                            Sindicalizado = leer[30].ToString(),
+                            Vigente = leer[31].ToString(),
+                            TipoPago = leer[32].ToString(),
+                            Antig = leer[33].ToString(),
+                            TipoEmp = leer[34].ToString(),
+                            TipoRegimen = leer[35].ToString()
+                        };
+                        datos.Add(ob);
+                    }
+                    con.Close();
                 }
-                con.Close();
 
             }
             catch (MySqlException e)

@@ -31,21 +31,23 @@ namespace Sistema
             }
             try
             {
-                MySqlConnection con = conexion();
-                con.Open();
-                MySqlCommand comando = new MySqlCommand(sql, con);
-                // The parameter is bound even for the unfiltered query, where it is unused.
-                comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
-                data = comando.ExecuteReader();
-                while (data.Read())
+                using (MySqlConnection con = conexion())
                 {
-                    CtrlFestivos x = new CtrlFestivos();
-                    x.Id = int.Parse(data[0].ToString());
-                    x.Fecha = data[1].ToString();
-                    x.Descripcion = data[2].ToString();
-                    list.Add(x);
+                    con.Open();
+                    MySqlCommand comando = new MySqlCommand(sql, con);
+                    // The parameter is bound even for the unfiltered query, where it is unused.
+                    comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
+                    data = comando.ExecuteReader();
+                    while (data.Read())
+                    {
+                        CtrlFestivos x = new CtrlFestivos();
+                        x.Id = int.Parse(data[0].ToString());
+                        x.Fecha = data[1].ToString();
+                        x.Descripcion = data[2].ToString();
+                        list.Add(x);
+                    }
+                    con.Close();
                 }
-                con.Close();
             }
             catch (MySqlException e)
             {

@@ -39,28 +39,30 @@ namespace Sistema
             }
             try
             {
-                MySqlConnection con = conexion();
-                con.Open();
-                MySqlCommand comando = new MySqlCommand(sql, con);
-                comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
-                data = comando.ExecuteReader();
-                while (data.Read())
+                using (MySqlConnection con = conexion())
                 {
-                    Ctrlhistorial x = new Ctrlhistorial();
-                    x.Id = int.Parse(data[0].ToString());
-                    // double.Parse uses the current culture, so under a culture with a comma
-                    // decimal separator a value read as "150.50" fails or parses wrongly.
-                    x.D2021 = double.Parse(data[1].ToString());
-                    x.M2021 = double.Parse(data[2].ToString());
-                    x.D2022 = double.Parse(data[3].ToString());
-                    x.M2022 = double.Parse(data[4].ToString());
-                    x.D2023 = double.Parse(data[5].ToString());
-                    x.M2023 = double.Parse(data[6].ToString());
-                    x.D2024 = double.Parse(data[7].ToString());
-                    x.M2024 = double.Parse(data[8].ToString());
-                    list.Add(x);
+                    con.Open();
+                    MySqlCommand comando = new MySqlCommand(sql, con);
+                    comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
+                    data = comando.ExecuteReader();
+                    while (data.Read())
+                    {
+                        Ctrlhistorial x = new Ctrlhistorial();
+                        x.Id = int.Parse(data[0].ToString());
+                        // double.Parse uses the current culture, so under a culture with a comma
+                        // decimal separator a value read as "150.50" fails or parses wrongly.
+                        x.D2021 = double.Parse(data[1].ToString());
+                        x.M2021 = double.Parse(data[2].ToString());
+                        x.D2022 = double.Parse(data[3].ToString());
+                        x.M2022 = double.Parse(data[4].ToString());
+                        x.D2023 = double.Parse(data[5].ToString());
+                        x.M2023 = double.Parse(data[6].ToString());
+                        x.D2024 = double.Parse(data[7].ToString());
+                        x.M2024 = double.Parse(data[8].ToString());
+                        list.Add(x);
+                    }
+                    con.Close();
                 }
-                con.Close();
             }
             catch (MySqlException e)
             {

@@ -45,37 +45,39 @@ namespace Sistema
             }
             try
             {
-                MySqlConnection con = conexion();
-                con.Open();
-                MySqlCommand comando = new MySqlCommand(sql, con);
-                // The term is wrapped in % on both sides, so an empty string matches every row
-                // whose searched columns are not all NULL.
-                comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
-                data = comando.ExecuteReader();
-                while (data.Read())
+                using (MySqlConnection con = conexion())
                 {
-                    CtrlLicencia x = new CtrlLicencia();
-                    // Indices follow the SELECT list; the lower-case codigo column name there is
-                    // read by position into Codigo.
-                    x.Id = int.Parse(data[0].ToString());
-                    x.Codigo = data[1].ToString();
-                    x.Posicion = data[2].ToString();
-                    x.Nombre = data[3].ToString();
-                    x.Puesto = data[4].ToString();
-                    x.Departamento = data[5].ToString();
-                    x.Adscripcion = data[6].ToString();
-                    x.Area = data[7].ToString();
-                    x.TipoLicencia = data[8].ToString();
-                    x.EmpleadoCubre = data[9].ToString();
-                    x.FechaInicio = data[10].ToString();
-                    x.FechaFin = data[11].ToString();
-                    // The dates and the substitute fields stay as returned strings; no date
-                    // parsing happens here.
-                    x.AltaEmpleadoC = data[12].ToString();
+                    con.Open();
+                    MySqlCommand comando = new MySqlCommand(sql, con);
+                    // The term is wrapped in % on both sides, so an empty string matches every row
+                    // whose searched columns are not all NULL.
+                    comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
+                    data = comando.ExecuteReader();
+                    while (data.Read())
+                    {
+                        CtrlLicencia x = new CtrlLicencia();
+                        // Indices follow the SELECT list; the lower-case codigo column name there is
+                        // read by position into Codigo.
+                        x.Id = int.Parse(data[0].ToString());
+                        x.Codigo = data[1].ToString();
+                        x.Posicion = data[2].ToString();
+                        x.Nombre = data[3].ToString();
+                        x.Puesto = data[4].ToString();
+                        x.Departamento = data[5].ToString();
+                        x.Adscripcion = data[6].ToString();
+                        x.Area = data[7].ToString();
+                        x.TipoLicencia = data[8].ToString();
+                        x.EmpleadoCubre = data[9].ToString();
+                        x.FechaInicio = data[10].ToString();
+                        x.FechaFin = data[11].ToString();
+                        // The dates and the substitute fields stay as returned strings; no date
+                        // parsing happens here.
+                        x.AltaEmpleadoC = data[12].ToString();
                   
-                    list.Add(x);
+                        list.Add(x);
+                    }
+                    con.Close();
                 }
-                con.Close();
             }
             catch (MySqlException e)
             {

@@ -136,43 +136,45 @@ namespace Sistema
             }
             try
             {
-                MySqlConnection con = conexion();
-                con.Open();
-                MySqlCommand cmd = new MySqlCommand(consulta, con);
-                cmd.Parameters.AddWithValue("@dato", "%" + dato + "%");
-                leer = cmd.ExecuteReader();
-                while (leer.Read())
+                using (MySqlConnection con = conexion())
                 {
-                    // Columns are renamed on the way in: Cargo goes to Puesto, SalarioD and
-                    // SalarioM to the salary properties, FechaN to Fecha_Nacimiento and FechaA to
-                    // Fecha_Ingreso. The indexes must track the SELECT order.
-                    CtrlNombramiento ob = new CtrlNombramiento
+                    con.Open();
+                    MySqlCommand cmd = new MySqlCommand(consulta, con);
+                    cmd.Parameters.AddWithValue("@dato", "%" + dato + "%");
+                    leer = cmd.ExecuteReader();
+                    while (leer.Read())
                     {
-                        Id = int.Parse(leer[0].ToString()),
-                        Codigo = int.Parse(leer[1].ToString()),
-                        Nombre = leer[2].ToString(),
-                        Categoria = leer[3].ToString(),
-                        Puesto = leer[4].ToString(),
-                        Departamento = leer[5].ToString(),
-                        Adscripcion = leer[6].ToString(),
-                        Salario_Diario = leer[7].ToString(),
-                        Salario_Mensual = leer[8].ToString(),
-                        Edad = leer[9].ToString(),
-                        Edo_Civil = leer[10].ToString(),
-                        Originario = leer[11].ToString(),
-                        No_Casa = leer[12].ToString(),
-                        Calle = leer[13].ToString(),
-                        Colonia = leer[14].ToString(),
-                        CURP = leer[15].ToString(),
-                        RFC = leer[16].ToString(),
-                        Fecha_Nacimiento = leer[17].ToString(),
-                        Fecha_Ingreso = leer[18].ToString(),
-                        DepartamentoCo = leer[19].ToString()
+                        // Columns are renamed on the way in: Cargo goes to Puesto, SalarioD and
+                        // SalarioM to the salary properties, FechaN to Fecha_Nacimiento and FechaA to
+                        // Fecha_Ingreso. The indexes must track the SELECT order.
+                        CtrlNombramiento ob = new CtrlNombramiento
+                        {
+                            Id = int.Parse(leer[0].ToString()),
+                            Codigo = int.Parse(leer[1].ToString()),
+                            Nombre = leer[2].ToString(),
+                            Categoria = leer[3].ToString(),
+                            Puesto = leer[4].ToString(),
+                            Departamento = leer[5].ToString(),
+                            Adscripcion = leer[6].ToString(),
+                            Salario_Diario = leer[7].ToString(),
+                            Salario_Mensual = leer[8].ToString(),
+                            Edad = leer[9].ToString(),
+                            Edo_Civil = leer[10].ToString(),
+                            Originario = leer[11].ToString(),
+                            No_Casa = leer[12].ToString(),
+                            Calle = leer[13].ToString(),
+                            Colonia = leer[14].ToString(),
+                            CURP = leer[15].ToString(),
+                            RFC = leer[16].ToString(),
+                            Fecha_Nacimiento = leer[17].ToString(),
+                            Fecha_Ingreso = leer[18].ToString(),
+                            DepartamentoCo = leer[19].ToString()
 
-                    };
-                    datos.Add(ob);
+                        };
+                        datos.Add(ob);
+                    }
+                    con.Close();
                 }
-                con.Close();
 
             }
             catch (MySqlException e)

@@ -53,24 +53,26 @@ namespace Sistema
             }
             try
             {
-                MySqlConnection con = conexion();
-                con.Open();
-                MySqlCommand cmd = new MySqlCommand(consulta, con);
-                cmd.Parameters.AddWithValue("@dato", "%" + dato + "%");
-                leer = cmd.ExecuteReader();
-                while (leer.Read())
+                using (MySqlConnection con = conexion())
                 {
-                    CtrlNotify ob = new CtrlNotify
+                    con.Open();
+                    MySqlCommand cmd = new MySqlCommand(consulta, con);
+                    cmd.Parameters.AddWithValue("@dato", "%" + dato + "%");
+                    leer = cmd.ExecuteReader();
+                    while (leer.Read())
                     {
-                        Id = int.Parse(leer[0].ToString()),
-                        Mensaje = leer[1].ToString(),
-                        Usuario = leer[2].ToString(),
-                        Leido = leer[3].ToString()
+                        CtrlNotify ob = new CtrlNotify
+                        {
+                            Id = int.Parse(leer[0].ToString()),
+                            Mensaje = leer[1].ToString(),
+                            Usuario = leer[2].ToString(),
+                            Leido = leer[3].ToString()
                         
-                    };
-                    datos.Add(ob);
+                        };
+                        datos.Add(ob);
+                    }
+                    con.Close();
                 }
-                con.Close();
 
             }
             catch (MySqlException e)

@@ -69,26 +69,28 @@ namespace Sistema
             }
             try
             {
-                MySqlConnection con = conexion();
-                con.Open();
-                MySqlCommand cmd = new MySqlCommand(consulta, con);
-                cmd.Parameters.AddWithValue("@dato", "%" + dato + "%");
-                leer = cmd.ExecuteReader();
-
-                while (leer.Read())
+                using (MySqlConnection con = conexion())
                 {
-                    CtrlNumCircular ob = new CtrlNumCircular
+                    con.Open();
+                    MySqlCommand cmd = new MySqlCommand(consulta, con);
+                    cmd.Parameters.AddWithValue("@dato", "%" + dato + "%");
+                    leer = cmd.ExecuteReader();
+
+                    while (leer.Read())
                     {
-                        Numero_Circular = int.Parse(leer[0].ToString()),
-                        Clave = leer[1].ToString(),
-                        Fecha = leer[2].ToString(),
-                        Dirigido_a = leer[3].ToString(),
-                        Concepto = leer[4].ToString(),
-                        Elabora_solicita = leer[5].ToString()
-                    };
-                    datos.Add(ob);
+                        CtrlNumCircular ob = new CtrlNumCircular
+                        {
+                            Numero_Circular = int.Parse(leer[0].ToString()),
+                            Clave = leer[1].ToString(),
+                            Fecha = leer[2].ToString(),
+                            Dirigido_a = leer[3].ToString(),
+                            Concepto = leer[4].ToString(),
+                            Elabora_solicita = leer[5].ToString()
+                        };
+                        datos.Add(ob);
+                    }
+                    con.Close();
                 }
-                con.Close();
 
             }
             catch (MySqlException e)

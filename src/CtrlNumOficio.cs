@@ -75,27 +75,29 @@ namespace Sistema
             }
             try
             {
-                MySqlConnection con = conexion();
-                con.Open();
-                MySqlCommand cmd = new MySqlCommand(consulta, con);
-                cmd.Parameters.AddWithValue("@dato", "%" + dato + "%");
-                leer = cmd.ExecuteReader();
-
-                while (leer.Read())
+                using (MySqlConnection con = conexion())
                 {
-                    CtrlNumOficio ob = new CtrlNumOficio
+                    con.Open();
+                    MySqlCommand cmd = new MySqlCommand(consulta, con);
+                    cmd.Parameters.AddWithValue("@dato", "%" + dato + "%");
+                    leer = cmd.ExecuteReader();
+
+                    while (leer.Read())
                     {
-                        Numero_Ocifio = int.Parse(leer[0].ToString()),
-                        Clave = leer[1].ToString(),
-                        Fecha = leer[2].ToString(),
-                        Dirigido_a = leer[3].ToString(),
-                        Dependencia = leer[4].ToString(),
-                        Asunto = leer[5].ToString(),
-                        Elabora_solicita = leer[6].ToString()
-                    };
-                    datos.Add(ob);
+                        CtrlNumOficio ob = new CtrlNumOficio
+                        {
+                            Numero_Ocifio = int.Parse(leer[0].ToString()),
+                            Clave = leer[1].ToString(),
+                            Fecha = leer[2].ToString(),
+                            Dirigido_a = leer[3].ToString(),
+                            Dependencia = leer[4].ToString(),
+                            Asunto = leer[5].ToString(),
+                            Elabora_solicita = leer[6].ToString()
+                        };
+                        datos.Add(ob);
+                    }
+                    con.Close();
                 }
-                con.Close();
 
             }
             catch (MySqlException e)

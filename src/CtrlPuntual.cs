@@ -142,43 +142,45 @@ namespace Sistema
                 consulta = "SELECT Id, Codigo, Nombre, FechaNac, Edad, FechaIngreso, No_Depto, Departamento, Adscripcion, NivelPuesto, Tipo, Categoria, Concepto, Concepto_Anual, TipoPago, Salario_Diario, Puesto, DepartamentoCo, Licencia FROM puntual WHERE Codigo LIKE @dato OR Nombre LIKE @dato OR FechaNac LIKE @dato OR Edad LIKE @dato OR FechaIngreso LIKE @dato OR No_Depto LIKE @dato OR Departamento LIKE @dato OR Adscripcion LIKE @dato OR NivelPuesto LIKE @dato OR Tipo LIKE @dato OR Categoria LIKE @dato OR Concepto LIKE @dato OR Concepto_Anual LIKE @dato OR TipoPago LIKE @dato OR Salario_Diario LIKE @dato OR Puesto LIKE @dato OR DepartamentoCo LIKE @dato OR Licencia LIKE @dato ORDER BY Id ASC"; }
             try
             {
-                MySqlConnection con = conexion();
-                con.Open();
-                MySqlCommand cmd = new MySqlCommand(consulta, con);
-                cmd.Parameters.AddWithValue("@dato", "%" + dato + "%");
-                leer = cmd.ExecuteReader();
-
-                while (leer.Read())
+                using (MySqlConnection con = conexion())
                 {
-                    // Id, Codigo and No_Depto go through int.Parse. A NULL in any of them makes
-                    // ToString return an empty string and the parse throw, which this method does
-                    // not catch. Reader indexes follow the SELECT order, where FechaNac is at 3
-                    // and Tipo is at 10.
-                    CtrlPuntual ob = new CtrlPuntual
+                    con.Open();
+                    MySqlCommand cmd = new MySqlCommand(consulta, con);
+                    cmd.Parameters.AddWithValue("@dato", "%" + dato + "%");
+                    leer = cmd.ExecuteReader();
+
+                    while (leer.Read())
                     {
-                        Id = int.Parse(leer[0].ToString()),
-                        Codigo = int.Parse(leer[1].ToString()),
-                        Nombre = leer[2].ToString(),
-                        Fecha_Nacimiento = leer[3].ToString(),
-                        Edad = leer[4].ToString(),
-                        Fecha_Ingreso =leer[5].ToString(),
-                        No_Depto = int.Parse(leer[6].ToString()),
-                        Departamento = leer[7].ToString(),
-                        Adscripcion = leer[8].ToString(),
-                        NivelPuesto = leer[9].ToString(),
-                        Status = leer[10].ToString(),
-                        Categoria = leer[11].ToString(),
-                        Concepto = leer[12].ToString(),
-                        Concepto_Anual = leer[13].ToString(),
-                        TipoPago = leer[14].ToString(),
-                        Salario_Diario = leer[15].ToString(),
-                        Puesto = leer[16].ToString(),
-                        DepartamentoCo = leer[17].ToString(),
-                        Licencia = leer[18].ToString()
-                    };
-                    datos.Add(ob);
+                        // Id, Codigo and No_Depto go through int.Parse. A NULL in any of them makes
+                        // ToString return an empty string and the parse throw, which this method does
+                        // not catch. Reader indexes follow the SELECT order, where FechaNac is at 3
+                        // and Tipo is at 10.
+                        CtrlPuntual ob = new CtrlPuntual
+                        {
+                            Id = int.Parse(leer[0].ToString()),
+                            Codigo = int.Parse(leer[1].ToString()),
+                            Nombre = leer[2].ToString(),
+                            Fecha_Nacimiento = leer[3].ToString(),
+                            Edad = leer[4].ToString(),
+                            Fecha_Ingreso =leer[5].ToString(),
+                            No_Depto = int.Parse(leer[6].ToString()),
+                            Departamento = leer[7].ToString(),
+                            Adscripcion = leer[8].ToString(),
+                            NivelPuesto = leer[9].ToString(),
+                            Status = leer[10].ToString(),
+                            Categoria = leer[11].ToString(),
+                            Concepto = leer[12].ToString(),
+                            Concepto_Anual = leer[13].ToString(),
+                            TipoPago = leer[14].ToString(),
+                            Salario_Diario = leer[15].ToString(),
+                            Puesto = leer[16].ToString(),
+                            DepartamentoCo = leer[17].ToString(),
+                            Licencia = leer[18].ToString()
+                        };
+                        datos.Add(ob);
+                    }
+                    con.Close();
                 }
-                con.Close();
 
             }
             catch (MySqlException e)

@@ -80,31 +80,33 @@ namespace Sistema
             }
             try
             {
-                MySqlConnection con = conexion();
-                con.Open();
-                MySqlCommand cmd = new MySqlCommand(consulta, con);
-                cmd.Parameters.AddWithValue("@dato", "%" + dato + "%");
-                leer = cmd.ExecuteReader();
-                while (leer.Read())
+                using (MySqlConnection con = conexion())
                 {
-                    // Fecha_Reingreso at index 8 fills Reingreso. Only Id and Codigo are parsed,
-                    // so only those can throw on NULL or non-numeric data.
-                    CtrlReingreso ob = new CtrlReingreso
+                    con.Open();
+                    MySqlCommand cmd = new MySqlCommand(consulta, con);
+                    cmd.Parameters.AddWithValue("@dato", "%" + dato + "%");
+                    leer = cmd.ExecuteReader();
+                    while (leer.Read())
                     {
-                        Id = int.Parse(leer[0].ToString()),
-                        Codigo = int.Parse(leer[1].ToString()),
-                        Posicion = leer[2].ToString(),
-                        Nombre = leer[3].ToString(),
-                        Puesto = leer[4].ToString(),
-                        Departamento = leer[5].ToString(),
-                        Adscripcion = leer[6].ToString(),
-                        Area = leer[7].ToString(),
-                        Reingreso = leer[8].ToString(),
+                        // Fecha_Reingreso at index 8 fills Reingreso. Only Id and Codigo are parsed,
+                        // so only those can throw on NULL or non-numeric data.
+                        CtrlReingreso ob = new CtrlReingreso
+                        {
+                            Id = int.Parse(leer[0].ToString()),
+                            Codigo = int.Parse(leer[1].ToString()),
+                            Posicion = leer[2].ToString(),
+                            Nombre = leer[3].ToString(),
+                            Puesto = leer[4].ToString(),
+                            Departamento = leer[5].ToString(),
+                            Adscripcion = leer[6].ToString(),
+                            Area = leer[7].ToString(),
+                            Reingreso = leer[8].ToString(),
 
-                    };
-                    datos.Add(ob);
+                        };
+                        datos.Add(ob);
+                    }
+                    con.Close();
                 }
-                con.Close();
 
             }
             catch (MySqlException e)

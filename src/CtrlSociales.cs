@@ -107,55 +107,57 @@ namespace Sistema
 
             try
             {
-                MySqlConnection conn = conexion();
-                conn.Open();
-                MySqlCommand comando = new MySqlCommand(instruccion, conn);
-                // The parameter is added in both branches, but only the search query refers to
-                // @dato.
-                comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
-                leer = comando.ExecuteReader();
-                while (leer.Read())
+                using (MySqlConnection conn = conexion())
                 {
-                    CtrlSociales ConsultaEmpleados = new CtrlSociales();
-                    // Reader indexes 0 to 30 follow the column order of the SELECT, so the two
-                    // must change together. A NULL column becomes an empty string through
-                    // ToString. For Id, a NULL or non-numeric value makes int.Parse throw a
-                    // FormatException, which the MySqlException catch below does not handle.
-                    ConsultaEmpleados.Id = int.Parse(leer[0].ToString());
-                    ConsultaEmpleados.Codigo = leer[1].ToString();
-                    ConsultaEmpleados.Posicion = leer[2].ToString();
-                    ConsultaEmpleados.Alta = leer[3].ToString();
-                    ConsultaEmpleados.Paterno = leer[4].ToString();
-                    ConsultaEmpleados.Materno = leer[5].ToString();
-                    ConsultaEmpleados.Nombre = leer[6].ToString();
-                    ConsultaEmpleados.TipoPeriodo = leer[7].ToString();
-                    ConsultaEmpleados.TipoContrato = leer[8].ToString();
-                    ConsultaEmpleados.BaseCotizacion = leer[9].ToString();
-                    ConsultaEmpleados.FechaNac = leer[10].ToString();
-                    ConsultaEmpleados.Edad = leer[11].ToString();
-                    ConsultaEmpleados.Genero = leer[12].ToString();
-                    ConsultaEmpleados.EdoCivil = leer[13].ToString();
-                    ConsultaEmpleados.Hijos = leer[14].ToString();
-                    ConsultaEmpleados.Domicilio = leer[15].ToString();
-                    ConsultaEmpleados.Colonia = leer[16].ToString();
-                    ConsultaEmpleados.Localidad = leer[17].ToString();
-                    ConsultaEmpleados.CP = leer[18].ToString();
-                    ConsultaEmpleados.RFC = leer[19].ToString();
-                    ConsultaEmpleados.CURP = leer[20].ToString();
-                    ConsultaEmpleados.NSS = leer[21].ToString();
-                    ConsultaEmpleados.TipoSangre = leer[22].ToString();
-                    ConsultaEmpleados.Telefono = leer[23].ToString();
-                    ConsultaEmpleados.Email = leer[24].ToString();
-                    ConsultaEmpleados.CtoEmergencia = leer[25].ToString();
-                    ConsultaEmpleados.TelEmergencia = leer[26].ToString();
-                    // The property Domicilio_Actual is filled from the column DomicilioActual.
-                    ConsultaEmpleados.Domicilio_Actual = leer[27].ToString();
-                    ConsultaEmpleados.Escolaridad = leer[28].ToString();
-                    ConsultaEmpleados.FechaBase = leer[29].ToString();
-                    ConsultaEmpleados.TipoBase = leer[30].ToString();
-                    Lista.Add(ConsultaEmpleados);
+                    conn.Open();
+                    MySqlCommand comando = new MySqlCommand(instruccion, conn);
+                    // The parameter is added in both branches, but only the search query refers to
+                    // @dato.
+                    comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
+                    leer = comando.ExecuteReader();
+                    while (leer.Read())
+                    {
+                        CtrlSociales ConsultaEmpleados = new CtrlSociales();
+                        // Reader indexes 0 to 30 follow the column order of the SELECT, so the two
+                        // must change together. A NULL column becomes an empty string through
+                        // ToString. For Id, a NULL or non-numeric value makes int.Parse throw a
+                        // FormatException, which the MySqlException catch below does not handle.
+                        ConsultaEmpleados.Id = int.Parse(leer[0].ToString());
+                        ConsultaEmpleados.Codigo = leer[1].ToString();
+                        ConsultaEmpleados.Posicion = leer[2].ToString();
+                        ConsultaEmpleados.Alta = leer[3].ToString();
+                        ConsultaEmpleados.Paterno = leer[4].ToString();
+                        ConsultaEmpleados.Materno = leer[5].ToString();
+                        ConsultaEmpleados.Nombre = leer[6].ToString();
+                        ConsultaEmpleados.TipoPeriodo = leer[7].ToString();
+                        ConsultaEmpleados.TipoContrato = leer[8].ToString();
+                        ConsultaEmpleados.BaseCotizacion = leer[9].ToString();
+                        ConsultaEmpleados.FechaNac = leer[10].ToString();
+                        ConsultaEmpleados.Edad = leer[11].ToString();
+                        ConsultaEmpleados.Genero = leer[12].ToString();
+                        ConsultaEmpleados.EdoCivil = leer[13].ToString();
+                        ConsultaEmpleados.Hijos = leer[14].ToString();
+                        ConsultaEmpleados.Domicilio = leer[15].ToString();
+                        ConsultaEmpleados.Colonia = leer[16].ToString();
+                        ConsultaEmpleados.Localidad = leer[17].ToString();
+                        ConsultaEmpleados.CP = leer[18].ToString();
+                        ConsultaEmpleados.RFC = leer[19].ToString();
+                        ConsultaEmpleados.CURP = leer[20].ToString();
+                        ConsultaEmpleados.NSS = leer[21].ToString();
+                        ConsultaEmpleados.TipoSangre = leer[22].ToString();
+                        ConsultaEmpleados.Telefono = leer[23].ToString();
+                        ConsultaEmpleados.Email = leer[24].ToString();
+                        ConsultaEmpleados.CtoEmergencia = leer[25].ToString();
+                        ConsultaEmpleados.TelEmergencia = leer[26].ToString();
+                        // The property Domicilio_Actual is filled from the column DomicilioActual.
+                        ConsultaEmpleados.Domicilio_Actual = leer[27].ToString();
+                        ConsultaEmpleados.Escolaridad = leer[28].ToString();
+                        ConsultaEmpleados.FechaBase = leer[29].ToString();
+                        ConsultaEmpleados.TipoBase = leer[30].ToString();
+                        Lista.Add(ConsultaEmpleados);
+                    }
+                    conn.Close();
                 }
-                conn.Close();
             }
             catch (MySqlException e)
             {

@@ -96,50 +96,52 @@ namespace Sistema
 
             try
             {
-                MySqlConnection conn = conexion();
-                conn.Open();
-                MySqlCommand comando = new MySqlCommand(instruccion, conn);
-                comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
-                leer = comando.ExecuteReader();
-                while (leer.Read())
+                using (MySqlConnection conn = conexion())
                 {
-                    CtrlVacantes ConsultaVacantes = new CtrlVacantes();
-                    // Reader indexes 0 to 25 follow the SELECT column order. Id and Posicion go
-                    // through int.Parse, so a NULL or non-numeric value in either throws a
-                    // FormatException, which the catch below does not handle. Other NULL columns
-                    // become empty strings.
-                    ConsultaVacantes.Id = int.Parse(leer[0].ToString());
-                    ConsultaVacantes.Posicion = int.Parse(leer[1].ToString());
-                    ConsultaVacantes.Puesto = leer[2].ToString();
-                    ConsultaVacantes.Departamento = leer[3].ToString();
-                    ConsultaVacantes.No_Depto = leer[4].ToString();
-                    ConsultaVacantes.Adscripcion = leer[5].ToString();
-                    ConsultaVacantes.Area = leer[6].ToString();
-                    ConsultaVacantes.NivelPuesto = leer[7].ToString();
-                    // Salaries and other amounts are kept as the text ToString produces. Callers
-                    // must parse them before doing any arithmetic.
-                    ConsultaVacantes.Salario_Diario = leer[8].ToString();
-                    ConsultaVacantes.Salario_Mensual = leer[9].ToString();
-                    ConsultaVacantes.Salario_Anual = leer[10].ToString();
-                    ConsultaVacantes.Aguinaldo = leer[11].ToString();
-                    ConsultaVacantes.PorcDesp = leer[12].ToString();
-                    ConsultaVacantes.Despensa_Anual = leer[13].ToString();
-                    // The property Dia_Servir is filled from the column Dia_Servidor.
-                    ConsultaVacantes.Dia_Servir = leer[14].ToString();
-                    ConsultaVacantes.DiaPolicia = leer[15].ToString();
-                    ConsultaVacantes.Bono_Desp_Fin = leer[16].ToString();
-                    ConsultaVacantes.Comp_Serv = leer[17].ToString();
-                    ConsultaVacantes.SumaAnuales = leer[18].ToString();
-                    ConsultaVacantes.Categoria = leer[19].ToString();
-                    ConsultaVacantes.Concepto = leer[20].ToString();
-                    ConsultaVacantes.Concepto_Anual = leer[21].ToString();
-                    ConsultaVacantes.Jornada = leer[22].ToString();
-                    ConsultaVacantes.Tipo_Puesto = leer[23].ToString();
-                    ConsultaVacantes.Vigente = leer[24].ToString();
-                    ConsultaVacantes.TipoPago = leer[25].ToString();
-                    Lista.Add(ConsultaVacantes);
+                    conn.Open();
+                    MySqlCommand comando = new MySqlCommand(instruccion, conn);
+                    comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
+                    leer = comando.ExecuteReader();
+                    while (leer.Read())
+                    {
+                        CtrlVacantes ConsultaVacantes = new CtrlVacantes();
+                        // Reader indexes 0 to 25 follow the SELECT column order. Id and Posicion go
+                        // through int.Parse, so a NULL or non-numeric value in either throws a
+                        // FormatException, which the catch below does not handle. Other NULL columns
+                        // become empty strings.
+                        ConsultaVacantes.Id = int.Parse(leer[0].ToString());
+                        ConsultaVacantes.Posicion = int.Parse(leer[1].ToString());
+                        ConsultaVacantes.Puesto = leer[2].ToString();
+                        ConsultaVacantes.Departamento = leer[3].ToString();
+                        ConsultaVacantes.No_Depto = leer[4].ToString();
+                        ConsultaVacantes.Adscripcion = leer[5].ToString();
+                        ConsultaVacantes.Area = leer[6].ToString();
+                        ConsultaVacantes.NivelPuesto = leer[7].ToString();
+                        // Salaries and other amounts are kept as the text ToString produces. Callers
+                        // must parse them before doing any arithmetic.
+                        ConsultaVacantes.Salario_Diario = leer[8].ToString();
+                        ConsultaVacantes.Salario_Mensual = leer[9].ToString();
+                        ConsultaVacantes.Salario_Anual = leer[10].ToString();
+                        ConsultaVacantes.Aguinaldo = leer[11].ToString();
+                        ConsultaVacantes.PorcDesp = leer[12].ToString();
+                        ConsultaVacantes.Despensa_Anual = leer[13].ToString();
+                        // The property Dia_Servir is filled from the column Dia_Servidor.
+                        ConsultaVacantes.Dia_Servir = leer[14].ToString();
+                        ConsultaVacantes.DiaPolicia = leer[15].ToString();
+                        ConsultaVacantes.Bono_Desp_Fin = leer[16].ToString();
+                        ConsultaVacantes.Comp_Serv = leer[17].ToString();
+                        ConsultaVacantes.SumaAnuales = leer[18].ToString();
+                        ConsultaVacantes.Categoria = leer[19].ToString();
+                        ConsultaVacantes.Concepto = leer[20].ToString();
+                        ConsultaVacantes.Concepto_Anual = leer[21].ToString();
+                        ConsultaVacantes.Jornada = leer[22].ToString();
+                        ConsultaVacantes.Tipo_Puesto = leer[23].ToString();
+                        ConsultaVacantes.Vigente = leer[24].ToString();
+                        ConsultaVacantes.TipoPago = leer[25].ToString();
+                        Lista.Add(ConsultaVacantes);
+                    }
+                    conn.Close();
                 }
-                conn.Close();
             }
             catch (MySqlException e)
             {

@@ -32,32 +32,34 @@ namespace Sistema
 
             try
             {
-                MySqlConnection conexionBD = conexion();
-                conexionBD.Open();
-                MySqlCommand mostrarCategorias = new MySqlCommand(CONSULTA, conexionBD);
-                if (dato != null)
+                using (MySqlConnection conexionBD = conexion())
                 {
-                    // Wrapping the text in % makes each LIKE a substring match, so "10" matches
-                    // any column containing 10; the value goes in as a parameter rather than
-                    // joined into the SQL text.
-                    mostrarCategorias.Parameters.AddWithValue("@dato", "%" + dato + "%");
-                }
-                reader = mostrarCategorias.ExecuteReader();
+                    conexionBD.Open();
+                    MySqlCommand mostrarCategorias = new MySqlCommand(CONSULTA, conexionBD);
+                    if (dato != null)
+                    {
+                        // Wrapping the text in % makes each LIKE a substring match, so "10" matches
+                        // any column containing 10; the value goes in as a parameter rather than
+                        // joined into the SQL text.
+                        mostrarCategorias.Parameters.AddWithValue("@dato", "%" + dato + "%");
+                    }
+                    reader = mostrarCategorias.ExecuteReader();
 
-                while (reader.Read())
-                {
-                    ISRMensual isr = new ISRMensual();
+                    while (reader.Read())
+                    {
+                        ISRMensual isr = new ISRMensual();
 
-                    // Int32.Parse throws FormatException or OverflowException, not MySqlException,
-                    // so a non-integer or out-of-range limit escapes the catch below.
-                    isr.Id = Int32.Parse(reader.GetString(0));
-                    isr.Limite_Inferior = Int32.Parse(reader.GetString(1));
-                    isr.Limite_Superior = reader[2].ToString();
-                    isr.Cuota_Fija = reader[3].ToString();
-                    isr.Tasa = reader[4].ToString();
-                    categorias.Add(isr);
+                        // Int32.Parse throws FormatException or OverflowException, not MySqlException,
+                        // so a non-integer or out-of-range limit escapes the catch below.
+                        isr.Id = Int32.Parse(reader.GetString(0));
+                        isr.Limite_Inferior = Int32.Parse(reader.GetString(1));
+                        isr.Limite_Superior = reader[2].ToString();
+                        isr.Cuota_Fija = reader[3].ToString();
+                        isr.Tasa = reader[4].ToString();
+                        categorias.Add(isr);
+                    }
+                    conexionBD.Close();
                 }
-                conexionBD.Close();
             }
             catch (MySqlException ex)
             {

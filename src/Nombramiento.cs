@@ -100,39 +100,41 @@ namespace Sistema
             sl.SetCellStyle("A" + iRow, "T" + iRow, estiloColNum);
 
             String consulta = "SELECT Id, Codigo, Nombre, Categoria, Cargo, Departamento, Adscripcion, SalarioD, SalarioM, Edad,  Edo_Civil, Originario, No_Casa, Calle, Colonia, CURP, RFC, FechaN, FechaA, DepartamentoCo FROM nombramientos";
-            var con = new Conexion1().conexion();
-            con.Open();
-            MySqlDataReader dr = new MySqlCommand(consulta, con).ExecuteReader();
-
-            while (dr.Read())
+            using (var con = new Conexion1().conexion())
             {
-                // The row advances before writing, so the first record lands on row 6, just below
-                // the header.
-                iRow++;
-                // Values are read by column name and written as text, so number and date cells
-                // become strings. A NULL column turns into an empty string.
-                sl.SetCellValue("A" + iRow, dr["Id"].ToString());
-                sl.SetCellValue("B" + iRow, dr["Codigo"].ToString());
-                sl.SetCellValue("C" + iRow, dr["Nombre"].ToString());
-                sl.SetCellValue("D" + iRow, dr["Categoria"].ToString());
-                sl.SetCellValue("E" + iRow, dr["Cargo"].ToString());
-                sl.SetCellValue("F" + iRow, dr["Departamento"].ToString());
-                sl.SetCellValue("G" + iRow, dr["Adscripcion"].ToString());
-                sl.SetCellValue("H" + iRow, dr["SalarioD"].ToString());
-                sl.SetCellValue("I" + iRow, dr["SalarioM"].ToString());
-                sl.SetCellValue("J" + iRow, dr["Edad"].ToString());
-                sl.SetCellValue("K" + iRow, dr["Edo_Civil"].ToString());
-                sl.SetCellValue("L" + iRow, dr["Originario"].ToString());
-                sl.SetCellValue("M" + iRow, dr["No_Casa"].ToString());
-                sl.SetCellValue("N" + iRow, dr["Calle"].ToString());
-                sl.SetCellValue("O" + iRow, dr["Colonia"].ToString());
-                sl.SetCellValue("P" + iRow, dr["CURP"].ToString());
-                sl.SetCellValue("Q" + iRow, dr["RFC"].ToString());
-                sl.SetCellValue("R" + iRow, dr["FechaN"].ToString());
-                sl.SetCellValue("S" + iRow, dr["FechaA"].ToString());
-                sl.SetCellValue("T" + iRow, dr["DepartamentoCo"].ToString());
+                con.Open();
+                MySqlDataReader dr = new MySqlCommand(consulta, con).ExecuteReader();
+
+                while (dr.Read())
+                {
+                    // The row advances before writing, so the first record lands on row 6, just below
+                    // the header.
+                    iRow++;
+                    // Values are read by column name and written as text, so number and date cells
+                    // become strings. A NULL column turns into an empty string.
+                    sl.SetCellValue("A" + iRow, dr["Id"].ToString());
+                    sl.SetCellValue("B" + iRow, dr["Codigo"].ToString());
+                    sl.SetCellValue("C" + iRow, dr["Nombre"].ToString());
+                    sl.SetCellValue("D" + iRow, dr["Categoria"].ToString());
+                    sl.SetCellValue("E" + iRow, dr["Cargo"].ToString());
+                    sl.SetCellValue("F" + iRow, dr["Departamento"].ToString());
+                    sl.SetCellValue("G" + iRow, dr["Adscripcion"].ToString());
+                    sl.SetCellValue("H" + iRow, dr["SalarioD"].ToString());
+                    sl.SetCellValue("I" + iRow, dr["SalarioM"].ToString());
+                    sl.SetCellValue("J" + iRow, dr["Edad"].ToString());
+                    sl.SetCellValue("K" + iRow, dr["Edo_Civil"].ToString());
+                    sl.SetCellValue("L" + iRow, dr["Originario"].ToString());
+                    sl.SetCellValue("M" + iRow, dr["No_Casa"].ToString());
+                    sl.SetCellValue("N" + iRow, dr["Calle"].ToString());
+                    sl.SetCellValue("O" + iRow, dr["Colonia"].ToString());
+                    sl.SetCellValue("P" + iRow, dr["CURP"].ToString());
+                    sl.SetCellValue("Q" + iRow, dr["RFC"].ToString());
+                    sl.SetCellValue("R" + iRow, dr["FechaN"].ToString());
+                    sl.SetCellValue("S" + iRow, dr["FechaA"].ToString());
+                    sl.SetCellValue("T" + iRow, dr["DepartamentoCo"].ToString());
+                }
+                con.Close();
             }
-            con.Close();
 
 
             #endregion

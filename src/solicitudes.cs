@@ -59,38 +59,40 @@ namespace Sistema
 
             try
             {
-                MySqlConnection conn = conexion();
-                 conn.Open();
-                MySqlCommand comando = new MySqlCommand(instruccion, conn);
-                comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
-                leer = comando.ExecuteReader();
-                while (leer.Read())
+                using (MySqlConnection conn = conexion())
                 {
-                    solicitudes ConsultaEmpleados = new solicitudes();
-                    // Reader indexes 0 to 17 follow the SELECT column order. NULL values turn into
-                    // empty strings. A NULL or non-numeric Id makes int.Parse throw a
-                    // FormatException, which is not caught here.
-                    ConsultaEmpleados.Id = int.Parse(leer[0].ToString());
-                    ConsultaEmpleados.Codigo= leer[1].ToString();
-                    ConsultaEmpleados.Nombre = leer[2].ToString();
-                    ConsultaEmpleados.Cargo = leer[3].ToString();
-                    ConsultaEmpleados.Dependen = leer[4].ToString();
-                    ConsultaEmpleados.Adscrip = leer[5].ToString();
-                    ConsultaEmpleados.Area = leer[6].ToString();
-                    ConsultaEmpleados.Recibi = leer[7].ToString();
-                    ConsultaEmpleados.Recibe = leer[8].ToString();
-                    ConsultaEmpleados.Asunto = leer[9].ToString();
-                    ConsultaEmpleados.FechaIn = leer[10].ToString();
-                    ConsultaEmpleados.FechaFin= leer[11].ToString();
-                    ConsultaEmpleados.FechaReg = leer[12].ToString();
-                    ConsultaEmpleados.Dias = leer[13].ToString();
-                    ConsultaEmpleados.Folio = leer[14].ToString();
-                    ConsultaEmpleados.Dirig = leer[15].ToString();
-                    ConsultaEmpleados.Obs = leer[16].ToString();
-                    ConsultaEmpleados.Mes = leer[17].ToString();
-                    Lista.Add(ConsultaEmpleados);
+                     conn.Open();
+                    MySqlCommand comando = new MySqlCommand(instruccion, conn);
+                    comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
+                    leer = comando.ExecuteReader();
+                    while (leer.Read())
+                    {
+                        solicitudes ConsultaEmpleados = new solicitudes();
+                        // Reader indexes 0 to 17 follow the SELECT column order. NULL values turn into
+                        // empty strings. A NULL or non-numeric Id makes int.Parse throw a
+                        // FormatException, which is not caught here.
+                        ConsultaEmpleados.Id = int.Parse(leer[0].ToString());
+                        ConsultaEmpleados.Codigo= leer[1].ToString();
+                        ConsultaEmpleados.Nombre = leer[2].ToString();
+                        ConsultaEmpleados.Cargo = leer[3].ToString();
+                        ConsultaEmpleados.Dependen = leer[4].ToString();
+                        ConsultaEmpleados.Adscrip = leer[5].ToString();
+                        ConsultaEmpleados.Area = leer[6].ToString();
+                        ConsultaEmpleados.Recibi = leer[7].ToString();
+                        ConsultaEmpleados.Recibe = leer[8].ToString();
+                        ConsultaEmpleados.Asunto = leer[9].ToString();
+                        ConsultaEmpleados.FechaIn = leer[10].ToString();
+                        ConsultaEmpleados.FechaFin= leer[11].ToString();
+                        ConsultaEmpleados.FechaReg = leer[12].ToString();
+                        ConsultaEmpleados.Dias = leer[13].ToString();
+                        ConsultaEmpleados.Folio = leer[14].ToString();
+                        ConsultaEmpleados.Dirig = leer[15].ToString();
+                        ConsultaEmpleados.Obs = leer[16].ToString();
+                        ConsultaEmpleados.Mes = leer[17].ToString();
+                        Lista.Add(ConsultaEmpleados);
+                    }
+                    conn.Close();
                 }
-                conn.Close();
             }
             catch (MySqlException e)
             {

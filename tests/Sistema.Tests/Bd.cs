@@ -1,5 +1,6 @@
 using MySql.Data.MySqlClient;
 using System;
+using System.Collections.Generic;
 using Xunit;
 
 // The tests share one database, and one of them takes a table away for a while.
@@ -24,6 +25,24 @@ namespace Sistema.Tests
                 }
                 cmd.ExecuteNonQuery();
             }
+        }
+
+        /// <summary>
+        /// The ids of the server's connections for the program's account.
+        /// </summary>
+        public static List<object> Conexiones()
+        {
+            var ids = new List<object>();
+            using (MySqlConnection con = new Conexion1().conexion())
+            {
+                con.Open();
+                MySqlDataReader leer = new MySqlCommand("SELECT ID FROM information_schema.PROCESSLIST WHERE USER = 'usuario'", con).ExecuteReader();
+                while (leer.Read())
+                {
+                    ids.Add(leer[0]);
+                }
+            }
+            return ids;
         }
 
         public static int Contar(string tabla)

@@ -1,3 +1,4 @@
+using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -12,6 +13,8 @@ namespace Sistema.Tests
         // where the property is named otherwise, and which of its two rows the ORDER BY puts first.
         // Row 1 has the lower Id but the higher value in every other column; row 2 is inserted first.
         [Theory]
+        [InlineData(typeof(CtrlNombramiento), "nombramientos", "Id Codigo Nombre Categoria Cargo:Puesto Departamento Adscripcion SalarioD:Salario_Diario SalarioM:Salario_Mensual Edad Edo_Civil Originario No_Casa Calle Colonia CURP RFC FechaN:Fecha_Nacimiento FechaA:Fecha_Ingreso DepartamentoCo", 1)]
+        [InlineData(typeof(CtrlVacantes), "vacantes", "Id Posicion Puesto Departamento No_Depto Adscripcion Area NivelPuesto Salario_Diario Salario_Mensual Salario_Anual Aguinaldo PorcDesp Despensa_Anual Dia_Servidor:Dia_Servir DiaPolicia Bono_Desp_Fin Comp_Serv SumaAnuales Categoria Concepto Concepto_Anual Jornada Tipo_Puesto Vigente TipoPago", 2)]
         [InlineData(typeof(CtrlFestivos), "festivos", "Id Fecha Descripcion", 1)]
         [InlineData(typeof(CtrlAltaBajaRe), "alta_baja_reingreso", "Id Clave Fecha", 1)]
         [InlineData(typeof(CtrlNotify), "notificaciones", "id:Id mensaje:Mensaje usuario:Usuario leido:Leido", 2)]
@@ -58,24 +61,28 @@ namespace Sistema.Tests
                 List<object> halladas = consulta(parte);
                 Assert.Single(halladas);
                 Comparar(pares, filas[0], halladas[0]);
+
+                // A failed query gives its connection back: with the table gone, each call is an
+                // empty list and none leaves a new connection open on the server.
+                Bd.Ejecutar("RENAME TABLE " + tabla + " TO " + tabla + "_fuera");
+                try
+                {
+                    MySqlConnection.ClearAllPools();
+                    List<object> abiertas = Bd.Conexiones();
+                    for (int n = 0; n < 5; n++)
+                    {
+                        Assert.Empty(consulta(null));
+                    }
+                    Assert.Empty(Bd.Conexiones().Except(abiertas));
+                }
+                finally
+                {
+                    Bd.Ejecutar("RENAME TABLE " + tabla + "_fuera TO " + tabla);
+                }
             }
             finally
             {
                 Bd.Ejecutar(borrar, filas[0][0], filas[1][0]);
-            }
-        }
-
-        [Fact]
-        public void UnaTablaInalcanzableDaUnaListaVacia()
-        {
-            Bd.Ejecutar("RENAME TABLE festivos TO festivos_fuera");
-            try
-            {
-                Assert.Empty(new CtrlFestivos().consulta(null));
-            }
-            finally
-            {
-                Bd.Ejecutar("RENAME TABLE festivos_fuera TO festivos");
             }
         }
 

@@ -1,4 +1,5 @@
 using ClosedXML.Excel;
+using MySql.Data.MySqlClient;
 using System;
 using System.IO;
 using System.Linq;
@@ -103,6 +104,31 @@ namespace Sistema.Tests
                     .Select(r => string.Join("|", new[] { "A", "B", "C", "E", "T" }.Select(c => r.Cell(c).GetString())));
                 Assert.Equal(new[] { "900001|101|zqAna Lopez|Auxiliar|Nominas", "900002|102|zqBruno Diaz|Jefe|Soporte" }, propias);
                 Assert.Equal(XLBorderStyleValues.Thin, hoja.LastRowUsed().Cell("T").Style.Border.BottomBorder);
+            }
+        }
+
+        [Fact]
+        public void ReporteExcelSinLaTablaDevuelveSuConexion()
+        {
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logos", "Logo.jpg"), @"C:\Logos\Logo.jpg", true);
+            Bd.Ejecutar("RENAME TABLE nombramientos TO nombramientos_fuera");
+            try
+            {
+                using (var pantalla = new Nombramiento())
+                {
+                    pantalla.Show();
+                    MySqlConnection.ClearAllPools();
+                    var abiertas = Bd.Conexiones();
+                    for (int n = 0; n < 3; n++)
+                    {
+                        Assert.Throws<MySqlException>(() => ((Button)pantalla.Controls["btnExcel"]).PerformClick());
+                    }
+                    Assert.Empty(Bd.Conexiones().Except(abiertas));
+                }
+            }
+            finally
+            {
+                Bd.Ejecutar("RENAME TABLE nombramientos_fuera TO nombramientos");
             }
         }
 
