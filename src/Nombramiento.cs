@@ -46,6 +46,7 @@ namespace Sistema
                 // The JPEG is re-encoded as PNG so the bytes match the Png part type declared for
                 // the picture.
                 image.Save(ms, ImageFormat.Png);
+                image.Dispose();
                 // ToArray still returns the buffer after the stream is closed.
                 ms.Close();
                 imgBytes = ms.ToArray();
