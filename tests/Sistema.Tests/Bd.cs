@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using Xunit;
 
-// The tests share one database, and one of them takes a table away for a while.
+// The tests share one database, and some of them take a table away for a while.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Sistema.Tests
