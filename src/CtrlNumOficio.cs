@@ -6,11 +6,11 @@ namespace Sistema
 {
 
     /// <summary>
-    /// One instance per row of num_oficios. Numero_Ocifio holds num_oficio.
+    /// One instance per row of num_oficios. Numero_Oficio holds num_oficio.
     /// </summary>
     class CtrlNumOficio : Conexion1
     {
-        public int Numero_Ocifio
+        public int Numero_Oficio
         {
             get;
             private set;
@@ -86,7 +86,7 @@ namespace Sistema
                     {
                         CtrlNumOficio ob = new CtrlNumOficio
                         {
-                            Numero_Ocifio = int.Parse(leer[0].ToString()),
+                            Numero_Oficio = int.Parse(leer[0].ToString()),
                             Clave = leer[1].ToString(),
                             Fecha = leer[2].ToString(),
                             Dirigido_a = leer[3].ToString(),

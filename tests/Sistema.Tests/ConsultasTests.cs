@@ -21,7 +21,7 @@ namespace Sistema.Tests
         [InlineData(typeof(ISRMensual), "isrmens", "Id LimiteInferior:Limite_Inferior LimiteSuperior:Limite_Superior CuotaFija:Cuota_Fija Porcentaje:Tasa", 1)]
         [InlineData(typeof(CtrlCitas), "citas", "Area:Se_Dirige Fecha Hora Nombre NumPersonas Asunto Tel", 1)]
         [InlineData(typeof(CtrlNumCircular), "num_circular", "folio:Numero_Circular clave:Clave fecha:Fecha dirigido:Dirigido_a concepto:Concepto elabora_solicita:Elabora_solicita", 1)]
-        [InlineData(typeof(CtrlNumOficio), "num_oficios", "num_oficio:Numero_Ocifio clave:Clave fecha:Fecha dirigido:Dirigido_a dependencia:Dependencia asunto:Asunto elabora_solicita:Elabora_solicita", 1)]
+        [InlineData(typeof(CtrlNumOficio), "num_oficios", "num_oficio:Numero_Oficio clave:Clave fecha:Fecha dirigido:Dirigido_a dependencia:Dependencia asunto:Asunto elabora_solicita:Elabora_solicita", 1)]
         [InlineData(typeof(Ctrlhistorial), "historial_salarios", "Id Diario2021:D2021 Mensual2021:M2021 Diario2022:D2022 Mensual2022:M2022 Diario2023:D2023 Mensual2023:M2023 Diario2024:D2024 Mensual2024:M2024", 1)]
         [InlineData(typeof(CtrlReingreso), "reingreso", "Id Codigo Posicion Nombre Puesto Departamento Adscripcion Area Fecha_Reingreso:Reingreso", 1)]
         [InlineData(typeof(CtrlBaja), "dteconbaja", "Id Codigo Posicion Nombre Puesto Departamento Adscripcion Area Fecha_Baja Antiguedad Motivo_Baja MontoOtorgadoPorBaja Reingreso", 2)]
