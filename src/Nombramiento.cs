@@ -21,8 +21,7 @@ namespace Sistema
 
         private void txtCampo_TextChanged(object sender, EventArgs e)
         {
-            String dato = txtCampo.Text;
-            cargarTabla(dato);
+            cargarTabla(txtCampo.Text);
         }
         private void cargarTabla(String dato)
         {

@@ -52,10 +52,9 @@ namespace Sistema
 
         private void button1_Click(object sender, EventArgs e)
         {
-            string s = txtCampo.Text;
             // The text goes through unchanged, so an empty box passes an empty string, not the
             // null used for the first load.
-            cargarTabla(s);
+            cargarTabla(txtCampo.Text);
         }
 
         private void cargarTabla(string dato)
