@@ -57,19 +57,19 @@ namespace Sistema
 
             #region Titulo
             sl.SetCellValue("G2", "NOMBRAMIENTOS");
-            SLStyle estiloTitulo2 = sl.CreateStyle();
-            estiloTitulo2.Font.FontName = "Arial";
-            estiloTitulo2.Font.FontSize = 14;
-            estiloTitulo2.Font.Bold = true;
-            sl.SetCellStyle("G2", estiloTitulo2);
+            SLStyle estiloTitulo = sl.CreateStyle();
+            estiloTitulo.Font.FontName = "Arial";
+            estiloTitulo.Font.FontSize = 14;
+            estiloTitulo.Font.Bold = true;
+            sl.SetCellStyle("G2", estiloTitulo);
             #endregion
 
             // The title set in G2 spans G2:J2 once merged.
             sl.MergeWorksheetCells("G2", "J2");
             // Rows 1 to 4 hold the 80-pixel logo and the title in G2, so the header goes on row 5.
-            // iRow moves down with each record while iRow2 keeps the header row.
+            // iRow moves down with each record while iRowEncabezado keeps the header row.
             int iRow = 5;
-            int iRow2 = 5;
+            int iRowEncabezado = iRow;
             sl.RenameWorksheet(SLDocument.DefaultFirstSheetName, "BD Nombramientos XYZ");
             sl.SetCellValue("A" + iRow, "Id");
             sl.SetCellValue("B" + iRow, "Codigo");
@@ -91,13 +91,13 @@ namespace Sistema
             sl.SetCellValue("R" + iRow, "FechaN");
             sl.SetCellValue("S" + iRow, "FechaA");
             sl.SetCellValue("T" + iRow, "DepartamentoCo");
-            SLStyle estiloColNum = sl.CreateStyle();
-            estiloColNum.Font.FontName = "Arial";
-            estiloColNum.Font.FontSize = 12;
-            estiloColNum.Font.Bold = true;
-            estiloColNum.Font.FontColor = Color.White;
-            estiloColNum.Fill.SetPattern(DocumentFormat.OpenXml.Spreadsheet.PatternValues.Solid, System.Drawing.Color.DarkOrange, System.Drawing.Color.DarkOrange);
-            sl.SetCellStyle("A" + iRow, "T" + iRow, estiloColNum);
+            SLStyle estiloEncabezado = sl.CreateStyle();
+            estiloEncabezado.Font.FontName = "Arial";
+            estiloEncabezado.Font.FontSize = 12;
+            estiloEncabezado.Font.Bold = true;
+            estiloEncabezado.Font.FontColor = Color.White;
+            estiloEncabezado.Fill.SetPattern(DocumentFormat.OpenXml.Spreadsheet.PatternValues.Solid, Color.DarkOrange, Color.DarkOrange);
+            sl.SetCellStyle("A" + iRow, "T" + iRow, estiloEncabezado);
 
             String consulta = "SELECT Id, Codigo, Nombre, Categoria, Cargo, Departamento, Adscripcion, SalarioD, SalarioM, Edad,  Edo_Civil, Originario, No_Casa, Calle, Colonia, CURP, RFC, FechaN, FechaA, DepartamentoCo FROM nombramientos";
             using (var con = new Conexion1().conexion())
@@ -141,16 +141,16 @@ namespace Sistema
 
             #region Estilo de Los datos
 
-            SLStyle estiloAltura = sl.CreateStyle();
-            estiloAltura.Border.LeftBorder.BorderStyle = DocumentFormat.OpenXml.Spreadsheet.BorderStyleValues.Thin;
-            estiloAltura.Border.LeftBorder.Color = Color.Black;
-            estiloAltura.Border.TopBorder.BorderStyle = DocumentFormat.OpenXml.Spreadsheet.BorderStyleValues.Thin;
-            estiloAltura.Border.RightBorder.BorderStyle = DocumentFormat.OpenXml.Spreadsheet.BorderStyleValues.Thin;
-            estiloAltura.Border.BottomBorder.BorderStyle = DocumentFormat.OpenXml.Spreadsheet.BorderStyleValues.Thin;
-            // The border range runs from iRow2, still the header row 5, to iRow, now the last data
-            // row. Three records give A5:T8; with no records only the header row A5:T5 gets
+            SLStyle estiloBordes = sl.CreateStyle();
+            estiloBordes.Border.LeftBorder.BorderStyle = DocumentFormat.OpenXml.Spreadsheet.BorderStyleValues.Thin;
+            estiloBordes.Border.LeftBorder.Color = Color.Black;
+            estiloBordes.Border.TopBorder.BorderStyle = DocumentFormat.OpenXml.Spreadsheet.BorderStyleValues.Thin;
+            estiloBordes.Border.RightBorder.BorderStyle = DocumentFormat.OpenXml.Spreadsheet.BorderStyleValues.Thin;
+            estiloBordes.Border.BottomBorder.BorderStyle = DocumentFormat.OpenXml.Spreadsheet.BorderStyleValues.Thin;
+            // The border range runs from iRowEncabezado, the header row 5, to iRow, now the last
+            // data row. Three records give A5:T8; with no records only the header row A5:T5 gets
             // borders.
-            sl.SetCellStyle("A" + iRow2, "T" + iRow, estiloAltura);
+            sl.SetCellStyle("A" + iRowEncabezado, "T" + iRow, estiloBordes);
             #endregion
 
             // Column widths are fitted after all rows are written, so they cover the data as well
