@@ -169,7 +169,7 @@ namespace Sistema
                 // handler deletes the target and copies again.
                 File.Copy(fileName, targetPath);
             }
-            catch (IOException ex)
+            catch (IOException)
             {
                 string fileName = "Nombramientos.xlsx";
                 string targetPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), fileName);
