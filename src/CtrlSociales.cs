@@ -117,44 +117,44 @@ namespace Sistema
                     leer = comando.ExecuteReader();
                     while (leer.Read())
                     {
-                        CtrlSociales ConsultaEmpleados = new CtrlSociales();
+                        CtrlSociales empleado = new CtrlSociales();
                         // Reader indexes 0 to 30 follow the column order of the SELECT, so the two
                         // must change together. A NULL column becomes an empty string through
                         // ToString. For Id, a NULL or non-numeric value makes int.Parse throw a
                         // FormatException, which the MySqlException catch below does not handle.
-                        ConsultaEmpleados.Id = int.Parse(leer[0].ToString());
-                        ConsultaEmpleados.Codigo = leer[1].ToString();
-                        ConsultaEmpleados.Posicion = leer[2].ToString();
-                        ConsultaEmpleados.Alta = leer[3].ToString();
-                        ConsultaEmpleados.Paterno = leer[4].ToString();
-                        ConsultaEmpleados.Materno = leer[5].ToString();
-                        ConsultaEmpleados.Nombre = leer[6].ToString();
-                        ConsultaEmpleados.TipoPeriodo = leer[7].ToString();
-                        ConsultaEmpleados.TipoContrato = leer[8].ToString();
-                        ConsultaEmpleados.BaseCotizacion = leer[9].ToString();
-                        ConsultaEmpleados.FechaNac = leer[10].ToString();
-                        ConsultaEmpleados.Edad = leer[11].ToString();
-                        ConsultaEmpleados.Genero = leer[12].ToString();
-                        ConsultaEmpleados.EdoCivil = leer[13].ToString();
-                        ConsultaEmpleados.Hijos = leer[14].ToString();
-                        ConsultaEmpleados.Domicilio = leer[15].ToString();
-                        ConsultaEmpleados.Colonia = leer[16].ToString();
-                        ConsultaEmpleados.Localidad = leer[17].ToString();
-                        ConsultaEmpleados.CP = leer[18].ToString();
-                        ConsultaEmpleados.RFC = leer[19].ToString();
-                        ConsultaEmpleados.CURP = leer[20].ToString();
-                        ConsultaEmpleados.NSS = leer[21].ToString();
-                        ConsultaEmpleados.TipoSangre = leer[22].ToString();
-                        ConsultaEmpleados.Telefono = leer[23].ToString();
-                        ConsultaEmpleados.Email = leer[24].ToString();
-                        ConsultaEmpleados.CtoEmergencia = leer[25].ToString();
-                        ConsultaEmpleados.TelEmergencia = leer[26].ToString();
+                        empleado.Id = int.Parse(leer[0].ToString());
+                        empleado.Codigo = leer[1].ToString();
+                        empleado.Posicion = leer[2].ToString();
+                        empleado.Alta = leer[3].ToString();
+                        empleado.Paterno = leer[4].ToString();
+                        empleado.Materno = leer[5].ToString();
+                        empleado.Nombre = leer[6].ToString();
+                        empleado.TipoPeriodo = leer[7].ToString();
+                        empleado.TipoContrato = leer[8].ToString();
+                        empleado.BaseCotizacion = leer[9].ToString();
+                        empleado.FechaNac = leer[10].ToString();
+                        empleado.Edad = leer[11].ToString();
+                        empleado.Genero = leer[12].ToString();
+                        empleado.EdoCivil = leer[13].ToString();
+                        empleado.Hijos = leer[14].ToString();
+                        empleado.Domicilio = leer[15].ToString();
+                        empleado.Colonia = leer[16].ToString();
+                        empleado.Localidad = leer[17].ToString();
+                        empleado.CP = leer[18].ToString();
+                        empleado.RFC = leer[19].ToString();
+                        empleado.CURP = leer[20].ToString();
+                        empleado.NSS = leer[21].ToString();
+                        empleado.TipoSangre = leer[22].ToString();
+                        empleado.Telefono = leer[23].ToString();
+                        empleado.Email = leer[24].ToString();
+                        empleado.CtoEmergencia = leer[25].ToString();
+                        empleado.TelEmergencia = leer[26].ToString();
                         // The property Domicilio_Actual is filled from the column DomicilioActual.
-                        ConsultaEmpleados.Domicilio_Actual = leer[27].ToString();
-                        ConsultaEmpleados.Escolaridad = leer[28].ToString();
-                        ConsultaEmpleados.FechaBase = leer[29].ToString();
-                        ConsultaEmpleados.TipoBase = leer[30].ToString();
-                        Lista.Add(ConsultaEmpleados);
+                        empleado.Domicilio_Actual = leer[27].ToString();
+                        empleado.Escolaridad = leer[28].ToString();
+                        empleado.FechaBase = leer[29].ToString();
+                        empleado.TipoBase = leer[30].ToString();
+                        Lista.Add(empleado);
                     }
                     conn.Close();
                 }

@@ -104,41 +104,41 @@ namespace Sistema
                     leer = comando.ExecuteReader();
                     while (leer.Read())
                     {
-                        CtrlVacantes ConsultaVacantes = new CtrlVacantes();
+                        CtrlVacantes vacante = new CtrlVacantes();
                         // Reader indexes 0 to 25 follow the SELECT column order. Id and Posicion go
                         // through int.Parse, so a NULL or non-numeric value in either throws a
                         // FormatException, which the catch below does not handle. Other NULL columns
                         // become empty strings.
-                        ConsultaVacantes.Id = int.Parse(leer[0].ToString());
-                        ConsultaVacantes.Posicion = int.Parse(leer[1].ToString());
-                        ConsultaVacantes.Puesto = leer[2].ToString();
-                        ConsultaVacantes.Departamento = leer[3].ToString();
-                        ConsultaVacantes.No_Depto = leer[4].ToString();
-                        ConsultaVacantes.Adscripcion = leer[5].ToString();
-                        ConsultaVacantes.Area = leer[6].ToString();
-                        ConsultaVacantes.NivelPuesto = leer[7].ToString();
+                        vacante.Id = int.Parse(leer[0].ToString());
+                        vacante.Posicion = int.Parse(leer[1].ToString());
+                        vacante.Puesto = leer[2].ToString();
+                        vacante.Departamento = leer[3].ToString();
+                        vacante.No_Depto = leer[4].ToString();
+                        vacante.Adscripcion = leer[5].ToString();
+                        vacante.Area = leer[6].ToString();
+                        vacante.NivelPuesto = leer[7].ToString();
                         // Salaries and other amounts are kept as the text ToString produces. Callers
                         // must parse them before doing any arithmetic.
-                        ConsultaVacantes.Salario_Diario = leer[8].ToString();
-                        ConsultaVacantes.Salario_Mensual = leer[9].ToString();
-                        ConsultaVacantes.Salario_Anual = leer[10].ToString();
-                        ConsultaVacantes.Aguinaldo = leer[11].ToString();
-                        ConsultaVacantes.PorcDesp = leer[12].ToString();
-                        ConsultaVacantes.Despensa_Anual = leer[13].ToString();
+                        vacante.Salario_Diario = leer[8].ToString();
+                        vacante.Salario_Mensual = leer[9].ToString();
+                        vacante.Salario_Anual = leer[10].ToString();
+                        vacante.Aguinaldo = leer[11].ToString();
+                        vacante.PorcDesp = leer[12].ToString();
+                        vacante.Despensa_Anual = leer[13].ToString();
                         // The property Dia_Servir is filled from the column Dia_Servidor.
-                        ConsultaVacantes.Dia_Servir = leer[14].ToString();
-                        ConsultaVacantes.DiaPolicia = leer[15].ToString();
-                        ConsultaVacantes.Bono_Desp_Fin = leer[16].ToString();
-                        ConsultaVacantes.Comp_Serv = leer[17].ToString();
-                        ConsultaVacantes.SumaAnuales = leer[18].ToString();
-                        ConsultaVacantes.Categoria = leer[19].ToString();
-                        ConsultaVacantes.Concepto = leer[20].ToString();
-                        ConsultaVacantes.Concepto_Anual = leer[21].ToString();
-                        ConsultaVacantes.Jornada = leer[22].ToString();
-                        ConsultaVacantes.Tipo_Puesto = leer[23].ToString();
-                        ConsultaVacantes.Vigente = leer[24].ToString();
-                        ConsultaVacantes.TipoPago = leer[25].ToString();
-                        Lista.Add(ConsultaVacantes);
+                        vacante.Dia_Servir = leer[14].ToString();
+                        vacante.DiaPolicia = leer[15].ToString();
+                        vacante.Bono_Desp_Fin = leer[16].ToString();
+                        vacante.Comp_Serv = leer[17].ToString();
+                        vacante.SumaAnuales = leer[18].ToString();
+                        vacante.Categoria = leer[19].ToString();
+                        vacante.Concepto = leer[20].ToString();
+                        vacante.Concepto_Anual = leer[21].ToString();
+                        vacante.Jornada = leer[22].ToString();
+                        vacante.Tipo_Puesto = leer[23].ToString();
+                        vacante.Vigente = leer[24].ToString();
+                        vacante.TipoPago = leer[25].ToString();
+                        Lista.Add(vacante);
                     }
                     conn.Close();
                 }

@@ -66,25 +66,25 @@ namespace Sistema
                     leer = comando.ExecuteReader();
                     while (leer.Read())
                     {
-                        CtrlVisitas ConsultaEmpleados = new CtrlVisitas();
+                        CtrlVisitas visita = new CtrlVisitas();
                         // Indexes 0 to 13 follow the SELECT order. A NULL or non-numeric Id makes
                         // int.Parse throw a FormatException, which is not caught. Other NULLs become
                         // empty strings.
-                        ConsultaEmpleados.Id = int.Parse(leer[0].ToString());
-                        ConsultaEmpleados.Codigo = leer[1].ToString();
-                        ConsultaEmpleados.Nombre = leer[2].ToString();
-                        ConsultaEmpleados.Cargo = leer[3].ToString();
-                        ConsultaEmpleados.Depto = leer[4].ToString();
-                        ConsultaEmpleados.Adscripcion = leer[5].ToString();
-                        ConsultaEmpleados.Area = leer[6].ToString();
-                        ConsultaEmpleados.Motivo = leer[7].ToString();
-                        ConsultaEmpleados.Depen = leer[8].ToString();
-                        ConsultaEmpleados.Dirig = leer[9].ToString();
-                        ConsultaEmpleados.Hora = leer[10].ToString();
-                        ConsultaEmpleados.Salida = leer[11].ToString();
-                        ConsultaEmpleados.Espera = leer[12].ToString();
-                        ConsultaEmpleados.Fecha = leer[13].ToString();
-                        Lista.Add(ConsultaEmpleados);
+                        visita.Id = int.Parse(leer[0].ToString());
+                        visita.Codigo = leer[1].ToString();
+                        visita.Nombre = leer[2].ToString();
+                        visita.Cargo = leer[3].ToString();
+                        visita.Depto = leer[4].ToString();
+                        visita.Adscripcion = leer[5].ToString();
+                        visita.Area = leer[6].ToString();
+                        visita.Motivo = leer[7].ToString();
+                        visita.Depen = leer[8].ToString();
+                        visita.Dirig = leer[9].ToString();
+                        visita.Hora = leer[10].ToString();
+                        visita.Salida = leer[11].ToString();
+                        visita.Espera = leer[12].ToString();
+                        visita.Fecha = leer[13].ToString();
+                        Lista.Add(visita);
                     }
                     conn.Close();
                 }

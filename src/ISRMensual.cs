@@ -17,7 +17,7 @@ namespace Sistema
         public List<object> consulta(string dato)
         {
             MySqlDataReader reader;
-            List<object> categorias = new List<object>();
+            List<object> tramos = new List<object>();
             string CONSULTA;
             // A null search text returns every bracket; an empty string still filters, and "%%"
             // matches any non-null value.
@@ -35,15 +35,15 @@ namespace Sistema
                 using (MySqlConnection conexionBD = conexion())
                 {
                     conexionBD.Open();
-                    MySqlCommand mostrarCategorias = new MySqlCommand(CONSULTA, conexionBD);
+                    MySqlCommand comando = new MySqlCommand(CONSULTA, conexionBD);
                     if (dato != null)
                     {
                         // Wrapping the text in % makes each LIKE a substring match, so "10" matches
                         // any column containing 10; the value goes in as a parameter rather than
                         // joined into the SQL text.
-                        mostrarCategorias.Parameters.AddWithValue("@dato", "%" + dato + "%");
+                        comando.Parameters.AddWithValue("@dato", "%" + dato + "%");
                     }
-                    reader = mostrarCategorias.ExecuteReader();
+                    reader = comando.ExecuteReader();
 
                     while (reader.Read())
                     {
@@ -56,7 +56,7 @@ namespace Sistema
                         isr.Limite_Superior = reader[2].ToString();
                         isr.Cuota_Fija = reader[3].ToString();
                         isr.Tasa = reader[4].ToString();
-                        categorias.Add(isr);
+                        tramos.Add(isr);
                     }
                     conexionBD.Close();
                 }
@@ -67,7 +67,7 @@ namespace Sistema
             }
 
 
-            return categorias;
+            return tramos;
 
         }
     }

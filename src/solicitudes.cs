@@ -67,29 +67,29 @@ namespace Sistema
                     leer = comando.ExecuteReader();
                     while (leer.Read())
                     {
-                        solicitudes ConsultaEmpleados = new solicitudes();
+                        solicitudes solicitud = new solicitudes();
                         // Reader indexes 0 to 17 follow the SELECT column order. NULL values turn into
                         // empty strings. A NULL or non-numeric Id makes int.Parse throw a
                         // FormatException, which is not caught here.
-                        ConsultaEmpleados.Id = int.Parse(leer[0].ToString());
-                        ConsultaEmpleados.Codigo= leer[1].ToString();
-                        ConsultaEmpleados.Nombre = leer[2].ToString();
-                        ConsultaEmpleados.Cargo = leer[3].ToString();
-                        ConsultaEmpleados.Dependen = leer[4].ToString();
-                        ConsultaEmpleados.Adscrip = leer[5].ToString();
-                        ConsultaEmpleados.Area = leer[6].ToString();
-                        ConsultaEmpleados.Recibi = leer[7].ToString();
-                        ConsultaEmpleados.Recibe = leer[8].ToString();
-                        ConsultaEmpleados.Asunto = leer[9].ToString();
-                        ConsultaEmpleados.FechaIn = leer[10].ToString();
-                        ConsultaEmpleados.FechaFin= leer[11].ToString();
-                        ConsultaEmpleados.FechaReg = leer[12].ToString();
-                        ConsultaEmpleados.Dias = leer[13].ToString();
-                        ConsultaEmpleados.Folio = leer[14].ToString();
-                        ConsultaEmpleados.Dirig = leer[15].ToString();
-                        ConsultaEmpleados.Obs = leer[16].ToString();
-                        ConsultaEmpleados.Mes = leer[17].ToString();
-                        Lista.Add(ConsultaEmpleados);
+                        solicitud.Id = int.Parse(leer[0].ToString());
+                        solicitud.Codigo= leer[1].ToString();
+                        solicitud.Nombre = leer[2].ToString();
+                        solicitud.Cargo = leer[3].ToString();
+                        solicitud.Dependen = leer[4].ToString();
+                        solicitud.Adscrip = leer[5].ToString();
+                        solicitud.Area = leer[6].ToString();
+                        solicitud.Recibi = leer[7].ToString();
+                        solicitud.Recibe = leer[8].ToString();
+                        solicitud.Asunto = leer[9].ToString();
+                        solicitud.FechaIn = leer[10].ToString();
+                        solicitud.FechaFin= leer[11].ToString();
+                        solicitud.FechaReg = leer[12].ToString();
+                        solicitud.Dias = leer[13].ToString();
+                        solicitud.Folio = leer[14].ToString();
+                        solicitud.Dirig = leer[15].ToString();
+                        solicitud.Obs = leer[16].ToString();
+                        solicitud.Mes = leer[17].ToString();
+                        Lista.Add(solicitud);
                     }
                     conn.Close();
                 }
